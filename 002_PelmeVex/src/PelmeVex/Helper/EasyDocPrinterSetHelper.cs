@@ -1,0 +1,87 @@
+using FlaUI.Core;
+using FlaUI.Core.AutomationElements;
+using FlaUI.Core.Conditions;
+using FlaUI.UIA3;
+using PelmeVex.EasyBIZ;
+using PelmeVex.EasyForm;
+using PelmeVex.EasyInterface;
+using PelmeVex.EasyProjectModels;
+using PelmeVex.Helper;
+using PelmeVex.Helper.FileTransfer;
+using PelmeVex.Helper.Script;
+using PelmeVex.Helper.Utils;
+using PelmeVex.Messages;
+using PelmeVex.Messages.Models;
+using PelmeVex.NameReplaceExtension;
+using Newtonsoft.Json;
+using PdfPrintingNet;
+using System.Runtime.CompilerServices;
+using System.Web;
+using System.Windows.Forms;
+
+namespace PelmeVex.Helper
+{
+	public class EasyDocPrinterSetHelper
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public object GetDocApplication(bool isLog, out int pid)
+		{
+			pid = 0;
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Dispose()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool IsCloseDefaultPrinterSetWindow()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void OpenDefaultPrintSetWindow()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool CheckOpenPrinterSetWindow()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public int GetDocumentPageCount()
+		{
+			return 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void PrintOut(EasyPrinterSettingInfo settingInfo)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool WpsToPdf(EasyPrinterSettingInfo settingInfo)
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public EasyDocPrinterSetHelper()
+		{
+		}
+
+		public object _lockMonitorOtherSoftPrintOut;
+
+		private object _applcation;
+
+		private int _processId;
+
+		private int _getApplicationErrorCount;
+
+		public string _pdfPath;
+	}
+}

@@ -1,0 +1,54 @@
+using FlaUI.Core;
+using FlaUI.Core.AutomationElements;
+using FlaUI.Core.Conditions;
+using FlaUI.Core.WindowsAPI;
+using FlaUI.UIA3;
+using PelmeVex.Helper;
+using PelmeVex.Messages.Helper;
+using PelmeVex.Messages.Logic;
+using PelmeVex.Messages.Models;
+using System.Drawing.Printing;
+namespace PelmeVex.Helper
+{
+	public class EasyXlsPrinterSetHelper
+	{
+		public object _lockMonitorOtherSoftPrintOut;
+
+		private object _applcation;
+
+		private int _processId;
+
+		private int _getApplicationErrorCount;
+
+		public string _pdfPath;
+
+		public object GetXlsApplication(bool isLog, out int pid)
+		{
+			pid = int.MaxValue;
+			return null;
+		}
+
+		public void Dispose()
+		{
+		}
+
+		public bool IsCloseDefaultPrinterSetWindow()
+		{
+			return true;
+		}
+
+		public void OpenDefaultPrintSetWindow()
+		{
+		}
+
+		public bool CheckOpenPrinterSetWindow()
+		{
+			return true;
+		}
+
+		public bool XlsToPdf(EasyPrinterSettingInfo settingInfo)
+		{
+			return true;
+		}
+	}
+}

@@ -1,0 +1,286 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+using SkinEx.Controls;
+
+
+
+
+namespace PelmeVex.TabletForms
+{
+    public partial class HRCardFrm : FrmPadBase
+    {
+        #region ENT
+
+        public event CompleteHandler OnComplete;
+        AutoSizeFormClass asc = new AutoSizeFormClass();
+        #endregion
+
+        #region Resource
+        private int _cutMinWidth;
+        private int _colorFuzz;
+        private object _lockScanObj;
+        #endregion
+        #region Init
+        public HRCardFrm()
+        {
+            InitializeComponent();
+        }
+        #endregion
+
+        #region Event
+        private void lblBack_Click(object sender, EventArgs e)
+        {
+            Log.Helper.LogHelper.InputOperateLog("点击HRCardFrm中的返回按钮");
+            CompleteHandler handler = this.OnComplete;
+            if (handler != null)
+                handler(1);
+            Close();
+        }
+
+        private void HRCardFrm_Load(object sender, EventArgs e)
+        {
+            this.CenterToScreen();
+
+            SettingResourecs();
+            asc.controllInitializeSize(this);
+        }
+
+        private void HRCardFrm_SizeChanged(object sender, EventArgs e)
+        {
+            asc.controlAutoSize(this);
+        }
+
+        private void btnScan1_Click(object sender, EventArgs e)
+        {
+            Log.Helper.LogHelper.InputOperateLog("【人员证照录入界面】点击创建身份证扫描按钮");
+            StartScan(pic1);
+        }
+
+        private void btnScan2_Click(object sender, EventArgs e)
+        {
+            Log.Helper.LogHelper.InputOperateLog("【人员证照录入界面】点击创建居住证扫描按钮");
+            StartScan(pic2);
+        }
+
+
+        private void ResizeImage(string originalImagePath)
+        {
+            string newFile = originalImagePath;
+
+            Bitmap resizeBmp = null;
+
+            Bitmap originalBmp = new Bitmap(originalImagePath);
+
+            resizeBmp = ResizeImage(originalBmp, 1205, 1620);
+
+            if (File.Exists(originalImagePath))
+                File.Delete(originalImagePath);
+
+            resizeBmp.Save(newFile, ImageFormat.Jpeg);
+        }
+
+
+        // 保存图片
+        private Bitmap ResizeImage(Bitmap bitmap, int thumbWidth, int thumbHeight)
+        {
+            try
+            {
+                //new一个Bitmap对象  
+                Bitmap thumbBmp = new Bitmap(thumbWidth, thumbHeight);
+
+                using (Graphics g = Graphics.FromImage(thumbBmp))
+                {
+                    g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+                    g.DrawImage(bitmap, new Rectangle(0, 0, thumbWidth, thumbHeight), new Rectangle(0, 0, bitmap.Width, bitmap.Height), GraphicsUnit.Pixel);
+                }
+
+                return thumbBmp;
+            }
+
+            finally
+            {
+                bitmap.Dispose();
+            }
+        }
+
+        public bool ControlInvokeRequired(Control c, Action a)
+        {
+            if (c.InvokeRequired) c.Invoke(new MethodInvoker(delegate
+            {
+                a();
+            }));
+            else return false;
+
+            return true;
+        }
+
+
+        #endregion
+
+        /// <summary>
+        /// 调用海康摄像头抓拍
+        /// </summary>
+        private void TakeVideoFrame(string saveDir, PictureBoxEx scanImg)
+        {
+            Log.Helper.LogHelper.OutputDebugLog("执行TakeVideoFrame方法");
+
+            var tooth = PelmeVex.BLL.ToothScanBLL.GetById(OldYhid);
+            string id = tooth == null ? System.Guid.NewGuid().ToString().Replace("-", "") : tooth.Scanid;
+
+            string fileName = string.Format("{0}_{1}_{2}_{3:yyyyMMddHHmmss}.jpg", bl01, xm, id, DateTime.Now);
+            string filePath = Path.Combine(saveDir, fileName);
+
+            bool scanResult = ScreenCapture.SaveBitmap(filePath, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+            if (scanResult)
+                Log.Helper.LogHelper.OutputDebugLog(string.Format("成功拍照，照片已保存到:{0}", saveDir));
+            else
+                Log.Helper.LogHelper.OutputDebugLog("程序定时器Timer SkinEx.Controls.TimerEx ,执行照片生成方法失败");
+
+            // 修改scanImg的显示图片
+            ControlInvokeRequired(scanImg, new Action(delegate
+            {
+
+                try
+                {
+                    if (scanImg.Tag != null)
+                        scanImg.Image.Dispose();
+
+                    scanImg.Tag = filePath;
+
+                    scanImg.ImageLocation = filePath;
+
+                    scanImg.Image = ScreenCapture.KiResizeImageByWidth(scanImg.Image, scanImg.Width);
+
+                    scanImg.Tag = filePath;
+
+                    var picPath = Path.Combine(saveDir, scanImg.Tag.ToString());
+
+                    UpdateImg(picPath);
+
+                    Log.Helper.LogHelper.OutputDebugLog("修改scanImg的显示图片为拍照得到的图片");
+                }
+                catch (Exception ex)
+                {
+                    Log.Helper.LogHelper.OutputDebugLog("给scanImg赋值图片路径出现异常 : " + ex.Message);
+                }
+            }));
+        }
+
+        /// <summary>
+        /// 开始摄像头识别线程
+        /// </summary>
+        private void StartScan(PictureBoxEx scanImg)
+        {
+            Log.Helper.LogHelper.OutputDebugLog("执行StartScan方法");
+
+            try
+            {
+                string saveDir = scanImg == pic2 ? Program.config.HRScanImg2File : Program.config.HRScanImg1File;
+
+                Task<int>.Factory.StartNew(() =>
+                {
+                    TakeVideoFrame(saveDir, scanImg);
+
+                    BeginInvoke(new Action(() =>
+                    {
+                        this.Show();
+                    }));
+
+                    return 1;
+                });
+            }
+            catch (Exception ex)
+            {
+                Log.Helper.LogHelper.OutputDebugLog("创建摄像头secondScanThread线程出现异常：" + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 处理抓拍失败
+        /// </summary>
+        private void ScanFail()
+        {
+            Log.Helper.LogHelper.OutputDebugLog("执行ScanFail方法");
+
+            try
+            {
+                FrmMessage msg = new FrmMessage("拍照识别失败", 2);
+
+                msg.Show();
+            }
+            catch (Exception ex)
+            {
+                Log.Helper.LogHelper.OutputDebugLog("处理抓拍失败 出现异常：" + ex.Message);
+            }
+        }
+
+        private void buttonEx1_Click(object sender, EventArgs e)
+        {
+            Log.Helper.LogHelper.InputOperateLog("【人员证照录入界面】点击创建驾驶证扫描按钮");
+            StartScan(pic3);
+        }
+
+        private void buttonEx2_Click(object sender, EventArgs e)
+        {
+            Log.Helper.LogHelper.InputOperateLog("【人员证照录入界面】点击创建学历证书扫描按钮");
+            StartScan(pic4);
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            Log.Helper.LogHelper.InputOperateLog("点击HRCardFrm中的打印按钮");
+        }
+
+        private void PrinterSet_OnComplete()
+        {
+            Log.Helper.LogHelper.InputOperateLog("打印HRCardFrm中的自定义事件");
+        }
+
+        private void pic1Right90_Click(object sender, EventArgs e)
+        {
+            Log.Helper.LogHelper.InputOperateLog(string.Format("{0}中悬浮证件照片的功能按钮：{1}", this.Name, pic1Right90.AccessibleName));
+        }
+
+        private void UpdateImg(string picFilePath)
+        {
+            PictureBoxEx[] pics = { pic1, pic2, pic3, pic4 };
+            PictureBoxEx[] rights = { pic1Right90, pic2Right90, pic3Right90, pic4Right90 };
+            for (int i = 0; i < pics.Length; i++)
+            {
+                if (pics[i].ImageLocation == picFilePath)
+                    rights[i].Visible = true;
+            }
+            PicDisplayList = new List<string>();
+            PicDisplayList.Add(picFilePath);
+            OldPicIndex = 0;
+        }
+
+        private void pic2Right90_Click(object sender, EventArgs e)
+        {
+            Log.Helper.LogHelper.InputOperateLog(string.Format("{0}中悬浮证件照片的功能按钮：{1}", this.Name, pic2Right90.AccessibleName));
+        }
+
+        private void pictureBoxEx3_Click(object sender, EventArgs e)
+        {
+            Log.Helper.LogHelper.InputOperateLog(string.Format("{0}中悬浮证件照片的功能按钮：{1}", this.Name, pic3Right90.AccessibleName));
+        }
+
+        private void pictureBoxEx5_Click(object sender, EventArgs e)
+        {
+            Log.Helper.LogHelper.InputOperateLog(string.Format("{0}中悬浮证件照片的功能按钮：{1}", this.Name, pic4Right90.AccessibleName));
+        }
+
+        private void HRCardFrm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Log.Helper.LogHelper.InputOperateLog("关闭人员证照录入界面");
+            GC.Collect();
+        }
+    }
+}
