@@ -1,8 +1,6 @@
-using IDSkin;
 using PelmeVex.Messages;
 using Microsoft.Win32;
 using Newtonsoft.Json;
-using Simple_Update;
 using SpoolerMasterUltimate;
 using System;
 using System.Collections;
@@ -32,6 +30,16 @@ namespace TalmeLor
     /// </summary>
     public class Common
     {
+        /// <summary>
+        /// 每日信息日志文件的后缀
+        /// </summary>
+        public const string FILEINFO = "_info.log";
+
+        /// <summary>
+        /// 每日错误日志文件的后缀
+        /// </summary>
+        public const string FILEERROR = "_error.log";
+
         /// <summary>
         /// 首次启动的标记
         /// </summary>
@@ -939,7 +947,7 @@ namespace TalmeLor
                             // long before playback.
                             Thread.Sleep(delay);
                         }
-                        mp3.FileName = filePath;
+                        mp3.FilePath = filePath;
                         mp3.Play();
                         // Prompts containing this text play for 3 seconds and are then stopped.
                         // All other prompts are closed right after Play returns.
@@ -950,7 +958,7 @@ namespace TalmeLor
                         }
                         else
                         {
-                            mp3.Close();
+                            mp3.Stop();
                         }
                     }
                     catch (Exception e) { }
@@ -1000,7 +1008,7 @@ namespace TalmeLor
                                     // field, so this path does not disturb PlayAudio. Each pass
                                     // plays for at most 3 seconds.
                                     MP3Player mpp = new MP3Player();
-                                    mpp.FileName = filePath;
+                                    mpp.FilePath = filePath;
                                     mpp.Play();
                                     Thread.Sleep(3000);
                                     mpp.Stop();
@@ -1012,7 +1020,7 @@ namespace TalmeLor
                                     try
                                     {
                                         MP3Player mpp = new MP3Player();
-                                        mpp.FileName = filePath;
+                                        mpp.FilePath = filePath;
                                         mpp.Play();
                                         Thread.Sleep(3000);
                                         mpp.Stop();

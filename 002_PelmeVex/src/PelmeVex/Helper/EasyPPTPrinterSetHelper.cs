@@ -1,4 +1,3 @@
-using PelmeVex.EasyProjectModels;
 using PelmeVex.Helper;
 using System.Runtime.CompilerServices;
 

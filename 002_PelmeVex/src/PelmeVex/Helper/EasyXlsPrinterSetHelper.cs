@@ -1,12 +1,4 @@
-using FlaUI.Core;
-using FlaUI.Core.AutomationElements;
-using FlaUI.Core.Conditions;
-using FlaUI.Core.WindowsAPI;
-using FlaUI.UIA3;
 using PelmeVex.Helper;
-using PelmeVex.Messages.Helper;
-using PelmeVex.Messages.Logic;
-using PelmeVex.Messages.Models;
 using System.Drawing.Printing;
 namespace PelmeVex.Helper
 {

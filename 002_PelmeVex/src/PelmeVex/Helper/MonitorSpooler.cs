@@ -1,4 +1,4 @@
-using TalmeLor.Common;
+using TalmeLor;
 using System.Management;
 using System.Runtime.CompilerServices;
 using System.Threading;

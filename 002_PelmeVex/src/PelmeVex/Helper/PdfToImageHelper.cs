@@ -1,6 +1,3 @@
-using Spire.Pdf;
-using Spire.Pdf.Exporting.XPS.Schema;
-using ImageMagick;
 using static System.Net.Mime.MediaTypeNames;
 using System.Drawing.Imaging;
 

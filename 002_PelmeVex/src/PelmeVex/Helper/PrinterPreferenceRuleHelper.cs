@@ -1,12 +1,10 @@
-using MagickImageHelperTest;
 using System;
 using System.Collections.Generic;
 using System.Management;
 using System.Drawing.Printing;
-using Spire.Pdf.Print;
 using System.Runtime.Remoting.Messaging;
 using System.Web.Configuration;
-using TalmeLor.Common;
+using TalmeLor;
 
 namespace PelmeVex.Helper
 {

@@ -1,11 +1,8 @@
 using System.Drawing;
-using KiLib;
-using ImageMagick;
-using ImageMagick.Formats;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using PelmeVex;
-using TalmeLor.Common;
+using TalmeLor;
 
 namespace PelmeVex.Helper
 {

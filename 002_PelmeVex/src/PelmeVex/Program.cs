@@ -1,0 +1,44 @@
+using Newtonsoft.Json;
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace PelmeVex
+{
+    public static class Program
+    {
+        /// <summary>
+        /// 启动：第一个参数是要打开的窗口类名（无参数时打开菜单窗口），其余参数交给它的构造函数
+        /// </summary>
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(CreateForm(args));
+        }
+
+        /// <summary>
+        /// Creates the screen named by args[0] with the remaining arguments: text as is, a number
+        /// for an int, an enum member by name, the path of a .json file for any other class.
+        /// </summary>
+        public static Form CreateForm(string[] args)
+        {
+            string name = args.Length > 0 ? args[0] : "IYTContextMenuFrm";
+            Type type = typeof(Program).Assembly.GetTypes().First(t => t.Name == name && typeof(Form).IsAssignableFrom(t));
+            string[] values = args.Skip(1).ToArray();
+            var ctor = type.GetConstructors().First(c => c.GetParameters().Count(p => !p.IsOptional) <= values.Length && values.Length <= c.GetParameters().Length);
+            var parameters = ctor.GetParameters();
+            return (Form)ctor.Invoke(parameters.Select((p, i) => i < values.Length ? Convert(values[i], p.ParameterType) : p.DefaultValue).ToArray());
+        }
+
+        private static object Convert(string value, Type type)
+        {
+            if (type == typeof(string)) return value;
+            if (type.IsEnum) return Enum.Parse(type, value);
+            if (type.IsPrimitive) return System.Convert.ChangeType(value, type);
+            return JsonConvert.DeserializeObject(File.ReadAllText(value), type);
+        }
+    }
+}
