@@ -2,6 +2,8 @@ using SkinEx.Forms;
 using SkinEx.HttpApi;
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -36,14 +38,22 @@ namespace PelmeVex.Forms
         /// </summary>
         private void InitPrinterList()
         {
-            
+            string[] printers = PrinterHelper.RetrievePrinterState().Select(p => p.pPrinterName).ToArray();
+            cbPrinterList.DataSource = printers;
+            int index = Array.IndexOf(printers, new PrinterSettings().PrinterName);
+            if (index >= 0) cbPrinterList.SelectedIndex = index;
         }
         /// <summary>
         /// 纸张
         /// </summary>
         private void InitPaperKind()
         {
-            
+            if (cbPrinterList.SelectedIndex < 0) return;
+            var settings = new PrinterSettings { PrinterName = cbPrinterList.SelectedValue.ToString() };
+            var paperSizes = settings.PaperSizes.Cast<PaperSize>().ToList();
+            cbPaperKind.DisplayMember = "PaperName";
+            cbPaperKind.DataSource = paperSizes;
+            cbPaperKind.SelectedIndex = Math.Max(0, paperSizes.FindIndex(p => p.PaperName == settings.DefaultPageSettings.PaperSize.PaperName));
         }
         /// <summary>
         /// 颜色
@@ -54,6 +64,8 @@ namespace PelmeVex.Forms
             if (isSupportColor)
             {
                 _colors = new string[] { "彩色", "黑白" };
+                foreach (string color in _colors) listColor.Items.Add(color);
+                listColor.SelectedIndex = 0;
             }
         }
         /// <summary>
@@ -62,6 +74,8 @@ namespace PelmeVex.Forms
         private void InitDuplex()
         {
             _duplexs = new string[] { "单面", "双面", "手动双面" };
+            foreach (string duplex in _duplexs) listDuplex.Items.Add(duplex);
+            listDuplex.SelectedIndex = 0;
         }
         /// <summary>
         /// 界面类型
@@ -70,14 +84,21 @@ namespace PelmeVex.Forms
         public int _DocumentPageCount;
         private void InitRange()
         {
+            _ranges = new string[] { "全部页面", "页码范围", "指定页码" };
+            cbRange.DataSource = _ranges;
+            if (_DocumentPageCount > 0) txtEndPage.Text = _DocumentPageCount.ToString();
         }
         private void InitScale()
         {
+            _xlsscales = new string[] { "无缩放", "将工作表调整为一页", "将所有列调整为一页", "将所有行调整为一页" };
+            cbXLSScale.DataSource = _xlsscales;
+            cbXLSScale.Visible = _documentType == PelmeVex.Helper.DocumentType.Excel;
         }
 
         private void InitNup()
         {
             _nups = new string[] { "1", "2", "6", "8", "16" };
+            cbNup.DataSource = _nups;
         }
         private void EasyPrinterSetFrm_Load(object sender, EventArgs e)
         {
@@ -96,6 +117,25 @@ namespace PelmeVex.Forms
             {
                 LogHelper.Debug($"获取页数信息成功");
             }            
+            int copies, startPage, endPage;
+            _EasyPrinterSettingInfo = new PelmeVex.Helper.EasyPrinterSettingInfo
+            {
+                DocumentType = _documentType,
+                PrinterName = cbPrinterList.SelectedValue.ToString(),
+                PaperSize = cbPaperKind.SelectedItem as PaperSize,
+                Color = _colors?[listColor.SelectedIndex],
+                Duplex = _duplexs[listDuplex.SelectedIndex],
+                PrintRangeType = cbRange.SelectedIndex,
+                Pages = txtTargetPage.Text.Trim(),
+                StartPage = int.TryParse(txtStartPage.Text.Trim(), out startPage) ? startPage : 1,
+                EndPage = int.TryParse(txtEndPage.Text.Trim(), out endPage) ? endPage : _DocumentPageCount,
+                PageScale = cbXLSScale.SelectedIndex,
+                // 调整为一页：列（1、2）、行（1、3）
+                PrintZoomColumn = cbXLSScale.SelectedIndex == 1 || cbXLSScale.SelectedIndex == 2 ? 1 : 0,
+                PrintZoomRow = cbXLSScale.SelectedIndex == 1 || cbXLSScale.SelectedIndex == 3 ? 1 : 0,
+                Copies = int.TryParse(txtCopies.Text.Trim(), out copies) ? copies : 1,
+                Nup = int.Parse(_nups[cbNup.SelectedIndex]),
+            };
             this.DialogResult = DialogResult.OK;
             this.Close();           
         }
@@ -120,6 +160,7 @@ namespace PelmeVex.Forms
         }
         private void cbPrinterList_SelectedIndexChanged(object sender, EventArgs e)
         {
+            InitPaperKind();
         }
         private void lblHighSet_Click(object sender, EventArgs e)
         {
@@ -169,6 +210,9 @@ namespace PelmeVex.Forms
         }
         private void cbRange_SelectedIndexChanged(object sender, EventArgs e)
         {
+            pnlRange.Visible = cbRange.SelectedIndex > 0;
+            txtStartPage.Visible = labelEx11.Visible = txtEndPage.Visible = cbRange.SelectedIndex == 1;
+            txtTargetPage.Visible = cbRange.SelectedIndex == 2;
         }
 
         private void EasyPrinterSetFrm_FormClosing(object sender, FormClosingEventArgs e)
