@@ -13,7 +13,13 @@ namespace SkinEx.Controls
 
     public class TextBoxEx : TextBox { }
 
-    public class PictureBoxEx : PictureBox { }
+    /// <summary>
+    /// 图片框：设置 ImageLocation 时即载入图片，随后即可读 Image
+    /// </summary>
+    public class PictureBoxEx : PictureBox
+    {
+        public PictureBoxEx() { WaitOnLoad = true; }
+    }
 
     public class TabControlEx : TabControl { }
 

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -39,6 +40,30 @@ namespace PelmeVex
             if (type.IsEnum) return Enum.Parse(type, value);
             if (type.IsPrimitive) return System.Convert.ChangeType(value, type);
             return JsonConvert.DeserializeObject(File.ReadAllText(value), type);
+        }
+
+        /// <summary>
+        /// 程序设置（App.config 的 appSettings）
+        /// </summary>
+        public static readonly ProgramConfig config = new ProgramConfig();
+
+        /// <summary>
+        /// 程序设置
+        /// </summary>
+        public class ProgramConfig
+        {
+            /// <summary>
+            /// 证照照片目录（身份证、驾驶证、学历证书）
+            /// </summary>
+            public string HRScanImg1File => Folder("HRScanImg1File");
+
+            /// <summary>
+            /// 居住证照片目录
+            /// </summary>
+            public string HRScanImg2File => Folder("HRScanImg2File");
+
+            // 设置的目录；相对路径按程序目录
+            private static string Folder(string key) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings[key]);
         }
     }
 }

@@ -1,4 +1,3 @@
-using PelmeVex.Forms.Samples;
 using SkinEx.Controls;
 using System;
 using System.ComponentModel;
@@ -51,7 +50,8 @@ namespace PelmeVex.Forms
 
         private void FullScreenFrm_Load(object sender, EventArgs e)
         {
-           
+            this.Bounds = Screen.FromControl(this).Bounds;
+            asc.controllInitializeSize(this);
         }
 
         private void btnOK_Click(object sender, EventArgs e)
