@@ -156,12 +156,12 @@ namespace PelmeVex.TabletForms
             item.ShadowDecoration.Shape = DSkin.DirectUI.DuiDropShadowShape.Rectangle;
             item.ShadowDecoration.BorderRingColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(243)))), ((int)(((byte)(211)))));
 
-            // Preview and print use work.pdf in the scan folder, not the scanner's own PDF.
-            // Results from the same folder share one work.pdf, and overwrite true lets a later
-            // copy replace it.
-            string copyPdfFile = System.IO.Path.Combine(saveDir, "work.pdf");
+            // Preview and print use work.pdf in a folder of the page's own, not the scanner's own
+            // PDF; overwrite true lets a later copy replace it.
+            string copyPdfFile = System.IO.Path.Combine(saveDir, Path.GetFileNameWithoutExtension(pdfFilePath), "work.pdf");
             item.ImageTag = copyPdfFile;
             lbFiles.AddCustomItem(item);
+            item.Tag = NumberOfPages = lbFiles.Items.Count;
 
             item.OnDel += Item_OnDel;
             item.OnMouseClick += (sender, s) =>
@@ -192,6 +192,7 @@ namespace PelmeVex.TabletForms
             // ImageTag names a file that does not exist.
             if (File.Exists(pdfFilePath))
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(copyPdfFile));
                 File.Copy(pdfFilePath, copyPdfFile, true);
                 using (PdfiumPrinter.PdfDocument pdf = PdfiumPrinter.PdfDocument.Load(copyPdfFile))
                 {
@@ -222,8 +223,7 @@ namespace PelmeVex.TabletForms
             var dir = Path.GetDirectoryName(filePath);
             if (Directory.Exists(dir))
             {
-                // Deletes the whole scan folder recursively, so other items whose files are in
-                // that folder lose them too.
+                // Deletes the page's own folder.
                 Directory.Delete(dir, true);
             }
             // Once the last item is gone, the panel is reset instead of previewed.
@@ -300,15 +300,15 @@ namespace PelmeVex.TabletForms
                     ((PelmeVex.Controls.DuiScanPictureBox)item).Tag = 1;
                 }
             }
-            // Records the starting sizes before any resize, so ControlAutoSize scales from them.
-            asc.ControllInitializeSize(this);
+            // Records the starting sizes before any resize, so controlAutoSize scales from them.
+            asc.controllInitializeSize(this);
 
             btnScan.Enabled = true;
         }
 
         private void BatchCopyPrintFrm_SizeChanged(object sender, EventArgs e)
         {
-            asc.ControlAutoSize(this);
+            asc.controlAutoSize(this);
         }
 
         private void btnPrint_Click(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
+using PelmeVex.Language.People;
 using SkinEx.Controls;
 
 namespace PelmeVex.TabletForms
@@ -38,6 +39,11 @@ namespace PelmeVex.TabletForms
         /// 姓名，照片文件名的第二段
         /// </summary>
         public string xm;
+
+        /// <summary>
+        /// 界面文字
+        /// </summary>
+        protected readonly S1 S1 = new S1();
 
         /// <summary>
         /// 设置窗体资源：背景图片

@@ -1,0 +1,13 @@
+namespace PelmeVex
+{
+    /// <summary>
+    /// 打印类型
+    /// </summary>
+    public enum PrintType
+    {
+        /// <summary>
+        /// 批量复印
+        /// </summary>
+        BCCopy
+    }
+}
