@@ -10,6 +10,11 @@ namespace SkinEx.HttpApi
         /// 服务器地址（程序配置 YintUrl，不带结尾的 /）
         /// </summary>
         public static string WebUrl => (ConfigurationManager.AppSettings["YintUrl"] ?? "").TrimEnd('/');
+
+        /// <summary>
+        /// 图片文件内容的 base64 文本
+        /// </summary>
+        public static string UrlToBase64(string url) => System.Convert.ToBase64String(System.IO.File.ReadAllBytes(url));
     }
 
     public static class StringHelper

@@ -29,9 +29,16 @@ namespace PelmeVex
             string name = args.Length > 0 ? args[0] : "IYTContextMenuFrm";
             Type type = typeof(Program).Assembly.GetTypes().First(t => t.Name == name && typeof(Form).IsAssignableFrom(t));
             string[] values = args.Skip(1).ToArray();
-            var ctor = type.GetConstructors().First(c => c.GetParameters().Count(p => !p.IsOptional) <= values.Length && values.Length <= c.GetParameters().Length);
+            var ctor = type.GetConstructors().OrderBy(c => values.Length <= c.GetParameters().Length ? 0 : 1).First(c => c.GetParameters().Count(p => !p.IsOptional) <= values.Length);
             var parameters = ctor.GetParameters();
-            return (Form)ctor.Invoke(parameters.Select((p, i) => i < values.Length ? Convert(values[i], p.ParameterType) : p.DefaultValue).ToArray());
+            var form = (Form)ctor.Invoke(parameters.Select((p, i) => i < values.Length ? Convert(values[i], p.ParameterType) : p.DefaultValue).ToArray());
+            // a .json file the constructor doesn't take goes to the form's public field of a class type (e.g. BatchIDCartFrm._printResultDTO)
+            foreach (string value in values.Skip(parameters.Length))
+            {
+                var field = type.GetFields().First(f => f.FieldType.IsClass && f.FieldType != typeof(string));
+                field.SetValue(form, Convert(value, field.FieldType));
+            }
+            return form;
         }
 
         private static object Convert(string value, Type type)

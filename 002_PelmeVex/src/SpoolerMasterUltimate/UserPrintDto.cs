@@ -225,5 +225,104 @@ namespace SpoolerMasterUltimate
 			get;
 			set;
 		}
+
+		/// <summary>
+		/// 证件照片所在目录（{证件号}_人像面.jpeg、_国徽面.jpeg）
+		/// </summary>
+		public string TakeImgPath
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// 证件合成的人员
+		/// </summary>
+		public System.Collections.Generic.List<SignData> _signData
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// 打印结果（失败原因）
+		/// </summary>
+		public string PrintResult
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// 打印份数
+		/// </summary>
+		public int PrintNum
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// 打印任务号
+		/// </summary>
+		public string PrintJobId
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// 支付订单的 token（查询订单状态用）
+		/// </summary>
+		public string _PrintOrder
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// 支付订单号
+		/// </summary>
+		public string _OrderNum
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// 支付单价
+		/// </summary>
+		public decimal _PrintPrice
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// 打印出错的原因
+		/// </summary>
+		public string InnerException
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// 证件合成的人员：_code 证件号，_name 姓名
+		/// </summary>
+		public class SignData
+		{
+			public string _code
+			{
+				get;
+				set;
+			}
+
+			public string _name
+			{
+				get;
+				set;
+			}
+		}
 	}
 }

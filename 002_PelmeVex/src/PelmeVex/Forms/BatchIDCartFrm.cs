@@ -7,7 +7,6 @@ using SkinEx.Forms;
 using SkinEx.HttpApi;
 using SkinEx.UI;
 using SpoolerMasterUltimate;
-using Spire.Pdf;
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -16,6 +15,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -180,7 +180,7 @@ namespace PelmeVex.Forms
         {
             if (_printResultDTO == null) return false;
 
-            return true;
+            return File.Exists($@"{_printResultDTO.TakeImgPath}\{userIdCard}_人像面.jpeg") || File.Exists($@"{_printResultDTO.TakeImgPath}\{userIdCard}_国徽面.jpeg");
         }
 
         private void SetSelected()
@@ -215,13 +215,19 @@ namespace PelmeVex.Forms
             foreach (var item in printers)
                 cbPrinterNames.Items.Add(item.pPrinterName);
 
+            ProductCode = _printResultDTO.ProductCode;
+            SetSelected();
             UpdatePrintParam(true);
             userControlBox1.btnMaximum.Visible = false;
             this.Icon = ConstHelper.BriraTraIcon;
             this.Text = "打印尺寸配置查看";
             lbNames.RowCount = 0;
             lbNames.RowCount = _printResultDTO._signData.Count;
-            LoadIdCardHtml(_printResultDTO._signData[0]._code);
+            foreach (var item in _printResultDTO._signData)
+            {
+                LoadIDCardName(item._name, item._code);
+                LoadIdCardHtml(item._code);
+            }
         }
         /// <summary>
         /// 参数更新
@@ -237,7 +243,7 @@ namespace PelmeVex.Forms
             }
             int width;
             int height;
-            PelmeVex.Helper.InDLLHelper.GeneratePdf(@"Html\IDCardHtml_P1_" + this.ProductCode + ".html".Replace(@"\", STR.SPLIT), $"{_printResultDTO.TakeImgPath}".Replace(@"\", STR.SPLIT), 100000, out width, out height);
+            PelmeVex.Helper.InDLLHelper.GeneratePdf((@"Html\IDCardHtml_P1_" + this.ProductCode + ".html").Replace(@"\", STR.SPLIT), $"{_printResultDTO.TakeImgPath}".Replace(@"\", STR.SPLIT), 100000, out width, out height);
             LogHelper.Debug($"pdf 转换 width={width} height={height}");
             LogHelper.Debug($"{string.Format(@"Html\IDCardHtml_P1_" + this.ProductCode + ".pdf", 1)}");
         }
@@ -471,6 +477,10 @@ namespace PelmeVex.Forms
 
         private void btnDevMode_Click(object sender, EventArgs e)
         {
+            //弹出打印机驱动的设置界面（winspool，仅 Windows）
+            [DllImport("winspool.drv", EntryPoint = "DocumentPropertiesW", CharSet = CharSet.Unicode)]
+            static extern int DocumentProperties(IntPtr hwnd, IntPtr hPrinter, string pDeviceName, IntPtr pDevModeOutput, IntPtr pDevModeInput, int fMode);
+            DocumentProperties(this.Handle, IntPtr.Zero, cbPrinters.Text, IntPtr.Zero, IntPtr.Zero, 4 /*DM_IN_PROMPT*/);
         }
 
         private void dSkinButton1_Click(object sender, EventArgs e)
