@@ -5,12 +5,14 @@ namespace PelmeVex.Helper
     /// </summary>
     public static class LogHelper
     {
+        private static readonly object _lock = new object();
+
         /// <summary>
-        /// 调试信息
+        /// 调试信息（后台任务也写：同一时刻只有一个写入日志文件）
         /// </summary>
         public static void Debug(string message)
         {
-            Logger.Info(message);
+            lock (_lock) Logger.Info(message);
         }
     }
 }
