@@ -11,6 +11,16 @@ namespace PelmeVex.Messages
         public string SupportProduct { get; set; }
         public bool IsDefaultPrinter { get; set; }
         public bool IsDisable { get; set; }
+
+        /// <summary>
+        /// 各纸张类型的页数
+        /// </summary>
+        public System.Collections.Generic.List<PrintPaperStatistical> printerColorNums { get; set; } = new System.Collections.Generic.List<PrintPaperStatistical>();
+
+        /// <summary>
+        /// 当前纸张
+        /// </summary>
+        public PrintPaperStatistical Statistical { get; set; } = new PrintPaperStatistical();
     }
 
     [Serializable]
@@ -406,5 +416,16 @@ namespace PelmeVex.Messages
         public string AdLink { get; set; }
         public string AdName { get; set; }
         public string MediaUrl { get; set; }
+    }
+
+    /// <summary>
+    /// 打印机一种纸张的页数
+    /// </summary>
+    [Serializable]
+    public class PrintPaperStatistical
+    {
+        public string PrinterName { get; set; }
+        public string PaperKind { get; set; }
+        public string PrintPages { get; set; }
     }
 }

@@ -5,21 +5,14 @@ using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using DSkin.Diagnostics;
-using PelmeVex.Common;
-using PelmeVex.IDCardReader;
-using PelmeVex.DeskTopMenu;
 using PelmeVex.Operations;
 using PelmeVex.Configuration;
 using PelmeVex.Messages;
-using PelmeVex.DAO;
 using System.Net.NetworkInformation;
-using MQTTnet.Client;
-using PelmeVex.Mqtt;
 using PelmeVex.InfoShow;
 using PelmeVex.Visits;
 using System.Security.Cryptography;
-using PelmeVex.Messages.DBModel;
+using PelmeVex.Helper;
 
 namespace PelmeVex.Forms
 {
@@ -265,37 +258,177 @@ namespace PelmeVex.Forms
         #region 判断是否为整数
         protected bool IsInteger(string value)
         {          
-            return false;
+            return IsInt(value.StartsWith("-") ? value.Substring(1) : value);
         }
         #endregion
 
         #region 判断否为数字
         private bool IsInt(string value)
         {
-            return false;
+            return value.Length > 0 && value.All(c => c >= '0' && c <= '9');
         }
         #endregion
 
         #region 基本设置
         private void btnOk_Click(object sender, EventArgs e)
         {
-           
+            // 数字项须为整数，否则提示并且不保存任何设置
+            foreach (TextBoxEx box in new[] { txtCardPayTimeout, txtInterval, txtColorFuzz, txtHighCropOffset, txtPushPrinerErrorTime, txtScreensaverTime, txtOrderFileStorageTime, txtJumpTime })
+            {
+                if (!IsInteger(box.Text.Trim()))
+                {
+                    this.tabControlEx1.SelectedTab = (TabPage)box.Parent;
+                    box.Focus();
+                    MessageBoxEx.Show("请输入整数");
+                    return;
+                }
+            }
+
+            SaveBasicSet();
+            SaveFileTransSet();
+            SaveSoftStyleSet();
+            SaveCopyPrintSet();
+            SavePrinterError();
+            this.DialogResult = DialogResult.OK;
+            this.Close();
         }
         private void SaveBasicSet()
         {
-            
+            this.SaveChanges("IsPDFPrint", this.rbPDF.Checked.ToString(), "ck");
+            this.SaveChanges("IsPDFImagePrint", this.ckIsPDFImagePrint.Checked.ToString(), "ck");
+            this.SaveChanges("IsOrderPage", this.dckOrderPage.Checked.ToString(), "ck");
+            this.SaveChanges("OrderPageColor", this.dcbOrderColor.Text, "UI");
+            this.SaveChanges("IsCard", this.dckCard.Checked.ToString(), "ck");
+            this.SaveChanges("JumpTime", this.txtJumpTime.Text.Trim(), "JumpTime");
+            this.SaveChanges("RestartTimer", this.cbRestartTimer.Text, "RestartTimer");
+            this.SaveChanges("IsOrderPayVoice", this.chkOrderPayVoice.Checked.ToString(), "ck");
+            this.SaveChanges("IsHighScan", this.cbIsHighScan.Checked.ToString(), "ck");
+            this.SaveChanges("FeederScanner", this.txtFeeder.Text.Trim(), "Scanner");
+            this.SaveChanges("FlatbedScanner", this.txtFlatbed.Text.Trim(), "Scanner");
         }
 
+        /// <summary>
+        /// 保存一项设置：group 为 INI 的节
+        /// </summary>
+        private void SaveChanges(string key, string value, string group)
+        {
+            IniHelper.WriteValue(group, key, value);
+        }
+
+        /// <summary>
+        /// 读回 SaveChanges 保存的设置，没有时为 ""
+        /// </summary>
+        private string ReadChanges(string key, string group)
+        {
+            return IniHelper.ReadValue(group, key);
+        }
+
+        private void LoadCheck(CheckBox box, string key, string group = "ck")
+        {
+            box.Checked = ReadChanges(key, group) == bool.TrueString;
+        }
+
+        /// <summary>
+        /// 有保存的值时填入，否则保留原来的（默认值）
+        /// </summary>
+        private void LoadText(Control box, string key, string group)
+        {
+            string value = ReadChanges(key, group);
+            if (value != "")
+            {
+                box.Text = value;
+            }
+        }
+
+        /// <summary>
+        /// 每天定时重启的时刻，"不重启" 为关闭
+        /// </summary>
         private void InitRestartTimer()
         {
-           
+            this.cbRestartTimer.Items.Add("不重启");
+            for (int hour = 0; hour < 24; hour++)
+            {
+                this.cbRestartTimer.Items.Add(hour.ToString("00") + ":00");
+            }
+            this.cbRestartTimer.SelectedIndex = 0;
         }
         private void InitOrderPageColor()
         {           
+            this.dcbOrderColor.Items.AddRange(new object[] { "黑白", "彩色" });
+            this.dcbOrderColor.SelectedIndex = 0;
         }
 
         private void FrmSystemSet_Load(object sender, EventArgs e)
         {         
+            InitRestartTimer();
+            InitOrderPageColor();
+            LoadPrintPages();
+            foreach (string kind in paperKinds ?? new string[0])
+            {
+                this.listPaperKind.Items.Add(kind);
+            }
+
+            // 基本设置
+            rbPDF.Checked = ReadChanges("IsPDFPrint", "ck") == bool.TrueString;
+            rbDefault.Checked = !rbPDF.Checked;
+            LoadCheck(ckIsPDFImagePrint, "IsPDFImagePrint");
+            LoadCheck(dckOrderPage, "IsOrderPage");
+            LoadText(dcbOrderColor, "OrderPageColor", "UI");
+            LoadCheck(dckCard, "IsCard");
+            LoadText(txtJumpTime, "JumpTime", "JumpTime");
+            LoadText(cbRestartTimer, "RestartTimer", "RestartTimer");
+            LoadCheck(chkOrderPayVoice, "IsOrderPayVoice");
+            chkOrderPayVoice_CheckedChanged(chkOrderPayVoice, EventArgs.Empty);
+            LoadCheck(cbIsHighScan, "IsHighScan");
+            LoadText(txtFeeder, "FeederScanner", "Scanner");
+            LoadText(txtFlatbed, "FlatbedScanner", "Scanner");
+
+            // 文件传输通道
+            LoadText(txtDir, "FileTransDir", "dir");
+            LoadCheck(cbDel, "DelOriginalFile");
+
+            // 界面设置
+            string skin = ReadChanges("PrintDefaultSKin", "UI");
+            foreach (RadioButton rb in new[] { rb0, rb1, rb2 })
+            {
+                if (rb.Tag.ToString() == skin)
+                {
+                    rb.Checked = true;
+                }
+            }
+            LoadCheck(cbIsShowQR, "IsShowQR");
+            LoadCheck(cbNav, "IsSwitchNav");
+            LoadCheck(cbIsUseCardDevice, "IsUseCardDevice");
+            LoadCheck(cbQuJian, "IsQuJianSet");
+            LoadCheck(cbUnis, "IsUnis");
+            LoadCheck(cbUPan, "IsUPan");
+            LoadCheck(cbIDCard, "IsIDCard");
+            LoadCheck(cbCopyPrint, "CopyPrint");
+            LoadCheck(cbIsPayComplete, "IsPayComplete");
+            LoadCheck(cbPingPrinter, "IsPingPrinter");
+            LoadCheck(cbIsShowFSForm, "IsShowFSForm");
+            LoadCheck(cbIsSharePrinterNoPay, "IsSharePrinterNopay");
+            LoadCheck(cbIsMac, "IsMac");
+            LoadText(txtCardPayTimeout, "CardPayTimeout", "min");
+            LoadText(txtHighCropOffset, "HighScanCropOffset", "HighScanCropOffset");
+            LoadText(txtOrderFileStorageTime, "OrderFileStorageTime", "OrderFileStorageTime");
+            LoadCheck(chkIsVerticalMode, "IsVerticalModel");
+            LoadText(txtScreensaverTime, "ScreensaverTime", "ScreensaverTime");
+
+            // 复印打印配置
+            LoadCheck(cbkBW, "IsCopyPrint");
+            LoadCheck(ckScanRemoveGray, "SaveForBW");
+            LoadText(txtInterval, "Barcode", "int");
+            LoadCheck(chkEasyPrintSet, "IsEasyPrint");
+            LoadText(txtColorFuzz, "ColorFuzz", "ColorFuzz");
+            LoadCheck(chkDocumentPrint, "IsDocument");
+
+            // 打印机错误通知
+            foreach (DSkin.Controls.DSkinCheckBox item in tabPrinterError.Controls.OfType<DSkin.Controls.DSkinCheckBox>())
+            {
+                LoadCheck(item, item.Tag.ToString(), "PrinStatusError");
+            }
+            LoadText(txtPushPrinerErrorTime, "PrinterErrorTime", "PrinStatusError");
         }
 
        
@@ -305,13 +438,12 @@ namespace PelmeVex.Forms
          #region 打印机错误通知
 
         /// <summary>
-        /// Each control on the printer-error tab is cast to DuiButtonEx by the foreach. Its Tag
-        /// becomes the setting key, so every control placed on that tab must be of that type and
-        /// carry a Tag. Anything else throws at the cast or at Tag.ToString().
+        /// Each check box on the printer-error tab is one error flag. Its Tag becomes the setting
+        /// key, so every check box placed on that tab must carry a Tag.
         /// </summary>
         private void SavePrinterError()
         {
-            foreach (SkinEx.DUIControls.DuiButtonEx item in tabPrinterError.Controls)
+            foreach (DSkin.Controls.DSkinCheckBox item in tabPrinterError.Controls.OfType<DSkin.Controls.DSkinCheckBox>())
             {
                 if (item.Checked == true)
                 {
@@ -383,6 +515,11 @@ namespace PelmeVex.Forms
                 {
                     paperKinds[i] = printer.printerColorNums[i].PaperKind;
                 }
+            }
+
+            foreach (PrintPaperStatistical item in printer.printerColorNums)
+            {
+                this.glPageKind.Rows.Add(item.PaperKind, item.PrintPages);
             }
 
             // The card option is only ever enabled here, when a "SYGA4" entry exists. It is never
@@ -466,6 +603,11 @@ namespace PelmeVex.Forms
             LoadPrintPages();
 
         }
+
+        private void dSkinButton2_Click(object sender, EventArgs e)
+        {
+            SavePaperSet();
+        }
         #endregion
 
         #region 控件
@@ -512,7 +654,7 @@ namespace PelmeVex.Forms
         {
             // The diagnostics run only when the folder text passes the directory check. Otherwise
             // the click does nothing and shows no message.
-            if (PelmeVex.Common.FuncHelper.CheckDirValid(this.txtDir.Text))
+            if (FuncHelper.CheckDirValid(this.txtDir.Text))
             {
                 DSkin.DiagnosticsForm df = new DSkin.DiagnosticsForm(this.txtDir.Text);
                 df.Start();
@@ -572,7 +714,7 @@ namespace PelmeVex.Forms
         /// </summary>
         private void dSkinButton4_Click(object sender, EventArgs e)
         {
-            if (PelmeVex.Common.FuncHelper.CheckDirValid(this.txtDir.Text))
+            if (FuncHelper.CheckDirValid(this.txtDir.Text))
             {
                 DSkin.DiagnosticsForm df = new DSkin.DiagnosticsForm(this.txtDir.Text);
                 df.Start();
@@ -649,13 +791,13 @@ namespace PelmeVex.Forms
         {
             if (chkOrderPayVoice.Checked)
             {
-                this.chkOrderPayVoice.ImageCheckBox.BackGroudImage = PelmeVex.Properties.Resource.clogoIcon;
+                this.chkOrderPayVoice.ImageCheckBox.BackGroudImage = PelmeVex.Properties.Resources.clogoIcon;
                 this.chkOrderPayVoice.ForcetoRefresh();
             }
 
             else
             {
-                this.chkOrderPayVoice.ImageCheckBox.BackGroudImage = PelmeVex.Properties.Resource.clogologo;
+                this.chkOrderPayVoice.ImageCheckBox.BackGroudImage = PelmeVex.Properties.Resources.clogologo;
                 this.chkOrderPayVoice.ForcetoRefresh();
             }
         }

@@ -707,5 +707,23 @@ namespace PelmeVex.Properties {
                 return null;
             }
         }
+        
+        /// <summary>
+        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap clogoIcon {
+            get {
+                return (System.Drawing.Bitmap)SkinEx.ResourceHelper.Img("clogoIcon");
+            }
+        }
+        
+        /// <summary>
+        ///   查找 System.Drawing.Bitmap 类型的本地化资源。
+        /// </summary>
+        internal static System.Drawing.Bitmap clogologo {
+            get {
+                return (System.Drawing.Bitmap)SkinEx.ResourceHelper.Img("clogologo");
+            }
+        }
     }
 }
