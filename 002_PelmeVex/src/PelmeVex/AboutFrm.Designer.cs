@@ -76,7 +76,7 @@ namespace PelmeVex
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::PelmeVex.Properties.Resources.logo;
+            this.pictureBox1.Image = global::PelmeVex.Properties.Resources.Logo;
             this.pictureBox1.Location = new System.Drawing.Point(73, 31);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(80, 102);

@@ -72,7 +72,7 @@ namespace PelmeVex
             catch (Exception ex)
             {
 
-                Logging.Logger.Error(ex.Message, ex);
+                Logger.Error(ex.Message, ex);
             }
         }
 

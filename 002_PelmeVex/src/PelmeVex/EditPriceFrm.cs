@@ -1,4 +1,4 @@
-using PelmeVex.ControlName;
+using TalmeLor;
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-using PelmeVex.ControlName;
+using TalmeLor;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -41,6 +41,7 @@ namespace PelmeVex
 
         private void ExitFrm_Load(object sender, EventArgs e)
         {
+            Common.OnStoreManagerLogin += this.Common_OnStoreManagerLogin;
             if (!string.IsNullOrWhiteSpace(Common.StoreCode))
             {
                 this.lblInfo.Text = $"{Common.ShowText("门店系统登陆码:")}：" + Common.StoreCode;
@@ -130,7 +131,7 @@ namespace PelmeVex
             SkinEx.Msg.ShowWarning($"{Common.ShowText("生成打印二维码失败啦")}!");
         }
 
-        private void Common_OnStoreManagerLogin()
+        private void Common_OnStoreManagerLogin(int sid)
         {
             Common.IsPersonalStore = Common.IsPersonalStoreFile();
             this.DialogResult = DialogResult.OK;

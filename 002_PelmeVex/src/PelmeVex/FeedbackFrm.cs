@@ -1,5 +1,6 @@
-using PelmeVex.ControlName;
+using TalmeLor;
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Net;
@@ -52,7 +53,7 @@ namespace PelmeVex
             {
                 if (!string.IsNullOrWhiteSpace(Common.FileLogPath) && File.Exists(Common.FileLogPath))
                 {
-                    string strCont = File.ReadAllText(Common.FileLogPath);
+                    string strCont = File.ReadAllText(Common.FileLogPath, Encoding.GetEncoding("GB2312")); // Logger 以 GB2312 写日志
 
                     SkinEx.Msg.ShowWait($"{Common.ShowText("正在提交日志")}~");
                     using (WebClient client = new WebClient())
@@ -94,6 +95,7 @@ namespace PelmeVex
                     string str = Encoding.UTF8.GetString(taskData);
                     Logger.Info("Sending Mail Response from Admin, result: ", str);
                     Console.WriteLine($"ask result:{str}");
+                    this.MailHelper_OnMailSendFinished(Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string>>(str)["r"] == "ok", str);
                 }
             }
         }

@@ -91,6 +91,12 @@ namespace PelmeVex
                 }
             });
         }
+        private void FrmLowerRightCorner_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // 关闭时先隐藏：滑动的任务见到 Visible 为 false 就停下
+            Visible = false;
+        }
+
         /// <summary>
         /// The delegate is called without a null check, so OpenIDCartWindow needs a handler before
         /// either button is clicked.

@@ -1,4 +1,4 @@
-using PelmeVex.ControlName;
+using TalmeLor;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -48,12 +48,13 @@ namespace PelmeVex
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.tbPassword.Text = "";
         }
 
         private void InputPwdPrint_Load(object sender, EventArgs e)
         {
+            Common.OnStoreManagerLogin += this.Common_OnStoreManagerLogin;
             if (string.IsNullOrWhiteSpace(Common.PrintPassword))
             {
                 this.panelQR.Visible = true;
@@ -142,7 +143,7 @@ namespace PelmeVex
             SkinEx.Msg.ShowWarning($"{Common.ShowText("生成打印二维码失败啦")}!");
         }
 
-        private void Common_OnStoreManagerLogin()
+        private void Common_OnStoreManagerLogin(int sid)
         {
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             Common.IsPersonalStore = Common.IsPersonalStoreFile();

@@ -225,5 +225,56 @@ namespace SpoolerMasterUltimate
 			get;
 			set;
 		}
+
+		/// <summary>
+		/// 黑白页数
+		/// </summary>
+		public int BlackCountes
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// 彩色页数
+		/// </summary>
+		public int ColorCountes
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// 订单金额，即 TotalPrice
+		/// </summary>
+		[JsonIgnore]
+		public decimal Amount => TotalPrice;
+
+		/// <summary>
+		/// 服务端记录的订单金额
+		/// </summary>
+		public decimal AmountServer
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// 修改订单的操作员
+		/// </summary>
+		public string OperatorUser
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// 修改时间
+		/// </summary>
+		public DateTime UpdateTime
+		{
+			get;
+			set;
+		}
 	}
 }

@@ -1089,5 +1089,117 @@ namespace TalmeLor
             TF_FlatbedScan_BL = -9,
             TF_FlatbedScan_IDHR = -10,
         }
+
+        /// <summary>
+        /// 程序设置（App.config 的 appSettings）中 key 的值
+        /// </summary>
+        private static string Setting(string key)
+        {
+            return System.Configuration.ConfigurationManager.AppSettings[key] ?? "";
+        }
+
+        /// <summary>
+        /// 门店系统登陆码
+        /// </summary>
+        public static string StoreCode { get; set; } = Setting("StoreCode");
+
+        /// <summary>
+        /// 注销密码
+        /// </summary>
+        public static string ExitPassword { get; set; } = Setting("ExitPassword");
+
+        /// <summary>
+        /// 打印密码
+        /// </summary>
+        public static string PrintPassword { get; set; } = Setting("PrintPassword");
+
+        /// <summary>
+        /// 访问服务端的令牌
+        /// </summary>
+        public static string Token { get; set; } = Setting("Token");
+
+        /// <summary>
+        /// 服务端的URL地址（以 / 结尾），即 YintServerURL，未设置时取设置 YintUrl
+        /// </summary>
+        public static string YintUrl => YintServerURL ?? (YintServerURL = Setting("YintUrl"));
+
+        /// <summary>
+        /// 当前操作员
+        /// </summary>
+        public static string UserName { get; set; } = Setting("UserName");
+
+        /// <summary>
+        /// 反馈邮件的收件地址
+        /// </summary>
+        public static string MailAddress { get; set; } = Setting("MailAddress");
+
+        /// <summary>
+        /// 当天的日志文件
+        /// </summary>
+        public static string FileLogPath => PelmeVex.Logger.LogFileName();
+
+        /// <summary>
+        /// 是否个人门店
+        /// </summary>
+        public static bool IsPersonalStore { get; set; } = IsPersonalStoreFile();
+
+        /// <summary>
+        /// 个人门店的标记文件（程序目录下的 PersonalStore）是否存在
+        /// </summary>
+        public static bool IsPersonalStoreFile()
+        {
+            return File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PersonalStore"));
+        }
+
+        /// <summary>
+        /// 界面上显示的文字（界面只有中文，原样返回）
+        /// </summary>
+        public static string ShowText(string text)
+        {
+            return text;
+        }
+
+        /// <summary>
+        /// 通知主窗口刷新它的消息标签
+        /// </summary>
+        public static void SendMessageLabel()
+        {
+            if (MForm != null && MForm.IsHandleCreated)
+            {
+                MForm.BeginInvoke(new Action(MForm.Refresh));
+            }
+        }
+
+        /// <summary>
+        /// 配置工具
+        /// </summary>
+        public static ConfigTools ConfigTools => ConfigTools.Instance;
+
+        /// <summary>
+        /// 发往服务端的命令
+        /// </summary>
+        public static class Commands
+        {
+            /// <summary>
+            /// 修改订单价格：把订单（JSON）交给服务端，服务端回答 r 为 ok 时成功
+            /// </summary>
+            public static bool EditPrice(UserPrintDto dto)
+            {
+                try
+                {
+                    using (System.Net.WebClient client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+                    {
+                        client.Headers.Add("Content-Type", "application/json");
+                        string answer = client.UploadString(YintUrl + "passHandler.ashx?action=editPrice", JsonConvert.SerializeObject(dto));
+                        return JsonConvert.DeserializeObject<Dictionary<string, string>>(answer)["r"] == "ok";
+                    }
+                }
+                catch (Exception ex)
+                {
+                    PelmeVex.Logger.Error("修改价格失败：" + ex.Message);
+                    return false;
+                }
+            }
+        }
     }
 }

@@ -43,11 +43,18 @@ namespace PelmeVex.Properties {
         }
         
         /// <summary>
+        ///   程序目录下 images\名称.png 的图片，没有时为空白占位图
+        /// </summary>
+        private static System.Drawing.Bitmap Img(string name) {
+            return (System.Drawing.Bitmap)SkinEx.ResourceHelper.Img(name);
+        }
+        
+        /// <summary>
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Bitmap _lock {
             get {
-                return null;
+                return Img("lock");
             }
         }
         
@@ -56,7 +63,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap admin {
             get {
-                return null;
+                return Img("admin");
             }
         }
         
@@ -65,7 +72,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap ads_alipay {
             get {
-                return null;
+                return Img("ads_alipay");
             }
         }
         
@@ -74,7 +81,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap ads_wxpay {
             get {
-                return null;
+                return Img("ads_wxpay");
             }
         }
         
@@ -83,7 +90,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap alipay {
             get {
-                return null;
+                return Img("alipay");
             }
         }
         
@@ -92,7 +99,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap authcode {
             get {
-                return null;
+                return Img("authcode");
             }
         }
         
@@ -101,7 +108,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap baidu {
             get {
-                return null;
+                return Img("baidu");
             }
         }
         
@@ -110,7 +117,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap ban {
             get {
-                return null;
+                return Img("ban");
             }
         }
         
@@ -119,7 +126,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap bg {
             get {
-                return null;
+                return Img("bg");
             }
         }
         
@@ -128,7 +135,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap bindstore {
             get {
-                return null;
+                return Img("bindstore");
             }
         }
         
@@ -137,7 +144,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap card {
             get {
-                return null;
+                return Img("card");
             }
         }
         
@@ -146,7 +153,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap clogin {
             get {
-                return null;
+                return Img("clogin");
             }
         }
         
@@ -155,7 +162,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap CloseDownBack {
             get {
-                return null;
+                return Img("CloseDownBack");
             }
         }
         
@@ -164,7 +171,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap CloseMouseBack {
             get {
-                return null;
+                return Img("CloseMouseBack");
             }
         }
         
@@ -173,7 +180,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap CloseNormlBack {
             get {
-                return null;
+                return Img("CloseNormlBack");
             }
         }
         
@@ -182,7 +189,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap delscan {
             get {
-                return null;
+                return Img("delscan");
             }
         }
         
@@ -191,7 +198,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap exit {
             get {
-                return null;
+                return Img("exit");
             }
         }
         
@@ -200,7 +207,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap feedback {
             get {
-                return null;
+                return Img("feedback");
             }
         }
         
@@ -209,7 +216,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap filetrans {
             get {
-                return null;
+                return Img("filetrans");
             }
         }
         
@@ -218,7 +225,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap FileTransfer {
             get {
-                return null;
+                return Img("FileTransfer");
             }
         }
         
@@ -227,7 +234,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap kuang {
             get {
-                return null;
+                return Img("kuang");
             }
         }
         
@@ -236,7 +243,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap left {
             get {
-                return null;
+                return Img("left");
             }
         }
         
@@ -245,7 +252,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap left_1 {
             get {
-                return null;
+                return Img("left_1");
             }
         }
         
@@ -254,7 +261,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap left_1_1 {
             get {
-                return null;
+                return Img("left_1_1");
             }
         }
         
@@ -263,7 +270,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap left_1_1_wx {
             get {
-                return null;
+                return Img("left_1_1_wx");
             }
         }
         
@@ -272,7 +279,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap left_1_2 {
             get {
-                return null;
+                return Img("left_1_2");
             }
         }
         
@@ -281,7 +288,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap log {
             get {
-                return null;
+                return Img("log");
             }
         }
         
@@ -290,7 +297,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap login {
             get {
-                return null;
+                return Img("login");
             }
         }
         
@@ -299,7 +306,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Logo {
             get {
-                return null;
+                return Img("Logo");
             }
         }
         
@@ -308,7 +315,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap main_ads {
             get {
-                return null;
+                return Img("main_ads");
             }
         }
         
@@ -317,7 +324,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap main_btn_1 {
             get {
-                return null;
+                return Img("main_btn_1");
             }
         }
         
@@ -326,7 +333,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap main_btn_2 {
             get {
-                return null;
+                return Img("main_btn_2");
             }
         }
         
@@ -335,7 +342,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap main_btn_3 {
             get {
-                return null;
+                return Img("main_btn_3");
             }
         }
         
@@ -344,7 +351,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap main_btn_3_1024 {
             get {
-                return null;
+                return Img("main_btn_3_1024");
             }
         }
         
@@ -353,7 +360,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap main_btn_4 {
             get {
-                return null;
+                return Img("main_btn_4");
             }
         }
         
@@ -362,7 +369,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap main_btn_5 {
             get {
-                return null;
+                return Img("main_btn_5");
             }
         }
         
@@ -371,7 +378,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap main_btn_5_1024 {
             get {
-                return null;
+                return Img("main_btn_5_1024");
             }
         }
         
@@ -380,7 +387,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap main_content_bg {
             get {
-                return null;
+                return Img("main_content_bg");
             }
         }
         
@@ -389,7 +396,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap MaxDownBack {
             get {
-                return null;
+                return Img("MaxDownBack");
             }
         }
         
@@ -398,7 +405,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap MaxMouseBack {
             get {
-                return null;
+                return Img("MaxMouseBack");
             }
         }
         
@@ -407,7 +414,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap MaxNormlBack {
             get {
-                return null;
+                return Img("MaxNormlBack");
             }
         }
         
@@ -416,7 +423,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap MiniDownBack {
             get {
-                return null;
+                return Img("MiniDownBack");
             }
         }
         
@@ -425,7 +432,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap MiniMouseBack {
             get {
-                return null;
+                return Img("MiniMouseBack");
             }
         }
         
@@ -434,7 +441,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap MiniNormlBack {
             get {
-                return null;
+                return Img("MiniNormlBack");
             }
         }
         
@@ -443,7 +450,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap paysuccess {
             get {
-                return null;
+                return Img("paysuccess");
             }
         }
         
@@ -452,7 +459,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap printer {
             get {
-                return null;
+                return Img("printer");
             }
         }
         
@@ -461,7 +468,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap printlist {
             get {
-                return null;
+                return Img("printlist");
             }
         }
         
@@ -470,7 +477,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap qq {
             get {
-                return null;
+                return Img("qq");
             }
         }
         
@@ -479,7 +486,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap refresh {
             get {
-                return null;
+                return Img("refresh");
             }
         }
         
@@ -488,7 +495,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap RestoreDownBack {
             get {
-                return null;
+                return Img("RestoreDownBack");
             }
         }
         
@@ -497,7 +504,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap RestoreMouseBack {
             get {
-                return null;
+                return Img("RestoreMouseBack");
             }
         }
         
@@ -506,7 +513,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap RestoreNormlBack {
             get {
-                return null;
+                return Img("RestoreNormlBack");
             }
         }
         
@@ -515,7 +522,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap right {
             get {
-                return null;
+                return Img("right");
             }
         }
         
@@ -524,7 +531,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap scan_to_create {
             get {
-                return null;
+                return Img("scan_to_create");
             }
         }
         
@@ -533,7 +540,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap setting {
             get {
-                return null;
+                return Img("setting");
             }
         }
         
@@ -542,7 +549,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap u_guide {
             get {
-                return null;
+                return Img("u_guide");
             }
         }
         
@@ -551,7 +558,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap udisk {
             get {
-                return null;
+                return Img("udisk");
             }
         }
         
@@ -560,7 +567,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap update {
             get {
-                return null;
+                return Img("update");
             }
         }
         
@@ -569,7 +576,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wx {
             get {
-                return null;
+                return Img("wx");
             }
         }
         
@@ -578,7 +585,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wxpay {
             get {
-                return null;
+                return Img("wxpay");
             }
         }
         
@@ -587,7 +594,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 平板扫描复印 {
             get {
-                return null;
+                return Img("平板扫描复印");
             }
         }
         
@@ -596,7 +603,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 异常 {
             get {
-                return null;
+                return Img("异常");
             }
         }
         
@@ -605,7 +612,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 户口本复印 {
             get {
-                return null;
+                return Img("户口本复印");
             }
         }
         
@@ -614,7 +621,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 扫描 {
             get {
-                return null;
+                return Img("扫描");
             }
         }
         
@@ -623,7 +630,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 扫描1 {
             get {
-                return null;
+                return Img("扫描1");
             }
         }
         
@@ -632,7 +639,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 扫描复印 {
             get {
-                return null;
+                return Img("扫描复印");
             }
         }
         
@@ -641,7 +648,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 旋转90 {
             get {
-                return null;
+                return Img("旋转90");
             }
         }
         
@@ -650,7 +657,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 营业执照复印 {
             get {
-                return null;
+                return Img("营业执照复印");
             }
         }
         
@@ -659,7 +666,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 身份证_户口本组合复印 {
             get {
-                return null;
+                return Img("身份证_户口本组合复印");
             }
         }
         
@@ -668,7 +675,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 身份证复印 {
             get {
-                return null;
+                return Img("身份证复印");
             }
         }
         
@@ -677,7 +684,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 身份证提示 {
             get {
-                return null;
+                return Img("身份证提示");
             }
         }
         
@@ -686,7 +693,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 输稿器复印 {
             get {
-                return null;
+                return Img("输稿器复印");
             }
         }
         
@@ -695,7 +702,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 邮箱 {
             get {
-                return null;
+                return Img("邮箱");
             }
         }
         
@@ -704,7 +711,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap 驾驶证或行驶证复印 {
             get {
-                return null;
+                return Img("驾驶证或行驶证复印");
             }
         }
     }
