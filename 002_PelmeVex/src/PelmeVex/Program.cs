@@ -17,7 +17,9 @@ namespace PelmeVex
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(CreateForm(args));
+            Form form = CreateForm(args);
+            // A dialog runs modal, so that setting its DialogResult closes it.
+            if (form is SkinEx.Forms.FrmDialogBase) form.ShowDialog(); else Application.Run(form);
         }
 
         /// <summary>
