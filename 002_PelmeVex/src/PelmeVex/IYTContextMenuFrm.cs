@@ -284,6 +284,10 @@ namespace PelmeVex
             // This sets the initial position only. SetWindowLocation and clicks inside the menu
             // move it later.
             this.Location = PelmeVexApplication.GetMenuLocation();//传入显示位置菜单光标最右下角
+            Subscribe();
+            InitUI();
+            UpdateUI();
+            AddMouseDownExt();
         }
 
         /// <summary>
@@ -680,6 +684,28 @@ namespace PelmeVex
             this.btnAdminUrl = new ButtonEx();
             this.lblBindInfo = new LabelEx();
             this.SuspendLayout();
+            // 布局
+            this.ClientSize = new Size(300, 360);
+            this.labelEx1.Bounds = new Rectangle(10, 8, 36, 22);
+            this.lblDays.Bounds = new Rectangle(46, 8, 40, 22);
+            this.lblUnit.Bounds = new Rectangle(86, 8, 24, 22);
+            this.btnExit.Bounds = new Rectangle(268, 6, 24, 24);
+            this.tbBar1.Bounds = new Rectangle(0, 36, 300, 2);
+            this.listAPP.Bounds = new Rectangle(10, 42, 280, 54);
+            this.tbBarMenu.Bounds = new Rectangle(0, 100, 300, 2);
+            this.btnSet.Bounds = new Rectangle(10, 106, 135, 28);
+            this.btnLog.Bounds = new Rectangle(155, 106, 135, 28);
+            this.btnRefresh.Bounds = new Rectangle(10, 139, 135, 28);
+            this.btnFeedback.Bounds = new Rectangle(155, 139, 135, 28);
+            this.btnUpdate.Bounds = new Rectangle(10, 172, 135, 28);
+            this.btnAdmin.Bounds = new Rectangle(155, 172, 135, 28);
+            this.btnBindCode.Bounds = new Rectangle(10, 205, 135, 28);
+            this.btnBindStore.Bounds = new Rectangle(155, 205, 135, 28);
+            this.btnBan.Bounds = new Rectangle(10, 238, 280, 28);
+            this.btnAdminUrl.Bounds = new Rectangle(10, 271, 280, 28);
+            this.rbIsMonitorPrintUI_PrinterQueue.Bounds = new Rectangle(10, 304, 280, 22);
+            this.lblVersion.Bounds = new Rectangle(10, 332, 120, 22);
+            this.lblBindInfo.Bounds = new Rectangle(130, 332, 160, 22);
             // 
             // tbBar1
             // 
