@@ -618,7 +618,7 @@ namespace PelmeVex
         {
             // A form shown with ShowDialog is not disposed on close, so the using block disposes
             // it after its result is read.
-            using (var inputpwdFrm = new PelmeVexInputPwdForm())
+            using (var inputpwdFrm = new InputPwdPrint())
             {
                 return inputpwdFrm.ShowDialog();
             }

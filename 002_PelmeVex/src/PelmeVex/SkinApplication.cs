@@ -67,11 +67,12 @@ namespace PelmeVex
         }
 
         /// <summary>
-        /// 退出前关闭所有进程窗口
+        /// 退出前移除菜单的鼠标钩子，关闭所有进程窗口
         /// </summary>
         public void ExitApp(Form form)
         {
             LogHelper.LogOfClient.Info("退出程序：" + form.Name);
+            (form as IYTContextMenuFrm)?.RemoveMouseDownExt();
             foreach (var frm in OpenForms.OfType<PelmeVexProcessForm>())
             {
                 frm.Close();
