@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
-using System.Linq;
 
 namespace PelmeVex
 {
@@ -17,9 +16,9 @@ namespace PelmeVex
         public static string AppName = ConfigurationManager.AppSettings["AppName"];
 
         /// <summary>
-        /// 注册码（Base64），由注册写入设置 SN（多个用逗号分隔）；未注册时为空
+        /// 注册码（Base64），只由注册填入；未注册时为空（不从设置读取，设置不能让程序变成已注册）
         /// </summary>
-        public static List<string> SN = (ConfigurationManager.AppSettings["SN"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+        public static List<string> SN = new List<string>();
 
         /// <summary>
         /// 数据目录（程序目录下的 data，以分隔符结尾）
