@@ -15,7 +15,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -477,10 +476,8 @@ namespace PelmeVex.Forms
 
         private void btnDevMode_Click(object sender, EventArgs e)
         {
-            //弹出打印机驱动的设置界面（winspool，仅 Windows）
-            [DllImport("winspool.drv", EntryPoint = "DocumentPropertiesW", CharSet = CharSet.Unicode)]
-            static extern int DocumentProperties(IntPtr hwnd, IntPtr hPrinter, string pDeviceName, IntPtr pDevModeOutput, IntPtr pDevModeInput, int fMode);
-            DocumentProperties(this.Handle, IntPtr.Zero, cbPrinters.Text, IntPtr.Zero, IntPtr.Zero, 4 /*DM_IN_PROMPT*/);
+            //弹出打印机驱动的设置界面
+            new PelmeVex.Operations.PInvoke().DocumentPropertys(this.Handle, cbPrinters.Text, new System.Drawing.Printing.PrinterSettings { PrinterName = cbPrinters.Text });
         }
 
         private void dSkinButton1_Click(object sender, EventArgs e)
