@@ -39,7 +39,7 @@ namespace PrintServer
         /// <summary>
         /// A request for "name.ashx?action=x" goes to the method name_x, one for "name.ashx" (or any
         /// other path) without action to the method name; each takes the request and its body and
-        /// returns the answer.
+        /// returns the answer: text, or the bytes of a file.
         /// </summary>
         private static void Handle(HttpListenerContext context)
         {
@@ -48,10 +48,10 @@ namespace PrintServer
             string name = Path.GetFileNameWithoutExtension(request.Url.AbsolutePath);
             string action = request.QueryString["action"];
             MethodInfo method = typeof(Server).GetMethod(action == null ? name : name + "_" + action, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.IgnoreCase);
-            string answer;
+            object answer;
             try
             {
-                answer = method == null ? null : (string)method.Invoke(null, new object[] { request, body });
+                answer = method == null ? null : method.Invoke(null, new object[] { request, body });
                 context.Response.StatusCode = method == null ? 404 : 200;
             }
             catch (Exception ex)
@@ -59,8 +59,8 @@ namespace PrintServer
                 answer = ex.InnerException?.Message ?? ex.Message;
                 context.Response.StatusCode = 500;
             }
-            byte[] data = Encoding.UTF8.GetBytes(answer ?? "");
-            context.Response.ContentType = "text/plain; charset=utf-8";
+            byte[] data = answer as byte[] ?? Encoding.UTF8.GetBytes((string)answer ?? "");
+            context.Response.ContentType = answer is byte[] ? "application/octet-stream" : "text/plain; charset=utf-8";
             context.Response.OutputStream.Write(data, 0, data.Length);
             context.Response.Close();
         }

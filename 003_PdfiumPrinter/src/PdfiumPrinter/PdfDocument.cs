@@ -24,11 +24,11 @@ namespace PdfiumPrinter
         }
 
         /// <summary>
-        /// 打开 PDF 文件
+        /// 打开 PDF 文件（路径中的 \ 按本机的目录分隔符交给 pdfium）
         /// </summary>
         public static PdfDocument Load(string path)
         {
-            IntPtr document = FPDF_LoadDocument(path, null);
+            IntPtr document = FPDF_LoadDocument(path.Replace('\\', System.IO.Path.DirectorySeparatorChar), null);
             if (document == IntPtr.Zero)
                 throw new Exception("无法打开PDF文件：" + path);
             return new PdfDocument(document);

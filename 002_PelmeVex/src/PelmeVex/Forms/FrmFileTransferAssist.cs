@@ -5,7 +5,9 @@ using PelmeVex.Response;
 using Newtonsoft.Json;
 using SkinEx.Forms;
 using System;
+using System.Globalization;
 using System.IO;
+using System.Net;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -57,6 +59,7 @@ namespace PelmeVex.Forms
             ity[colState] = 0;
             ity[colView] = "打印";
             ity[colUser] = userId;
+            mDataWas.UserId = userId;
 
             String saveFilePath = "";
             String saveFileName = name;
@@ -97,7 +100,18 @@ namespace PelmeVex.Forms
                     saveFilePath = Settings.Default.IniImportDirFile;
                 }
             }
-            Row_DownloadFileCompleted(userId, saveFilePath, saveFileName, rename);
+            //下载文件到接收目录,完成后处理.
+            Directory.CreateDirectory(saveFilePath);
+            WebClient client = new WebClient();
+            client.DownloadFileCompleted += (s, e) =>
+            {
+                client.Dispose();
+                if (e.Error != null)
+                    LogHelper.Write("文件传输助手 下载 " + url, e.Error);
+                else
+                    Row_DownloadFileCompleted(userId, saveFilePath, saveFileName, rename);
+            };
+            client.DownloadFileAsync(new Uri(url), saveFilePath + "\\" + saveFileName);
         }
         private void PrintFile(String filePath) 
         {
@@ -275,6 +289,7 @@ namespace PelmeVex.Forms
                               ss.Dispose();
                           }
                           this.panelEx1.Items.Clear();
+                          this.grid.Rows.Clear();
                       }
                   });
             }, null);
@@ -291,13 +306,13 @@ namespace PelmeVex.Forms
         {
             DateTime dt = DateTime.Now;
 
-            if (dt.GetDateTimeFormats('D')[3].ToString() != IniHelper.ReadValue("指定路径", "扫描文件年月日") || IniHelper.ReadValue("指定路径", "扫描文件完全路径") == "")
+            if (dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3].ToString() != IniHelper.ReadValue("指定路径", "扫描文件年月日") || IniHelper.ReadValue("指定路径", "扫描文件完全路径") == "")
             {
-                string ss = Application.StartupPath + "\\ScanDoc\\" + dt.GetDateTimeFormats('D')[3];
+                string ss = Application.StartupPath + "\\ScanDoc\\" + dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3];
                 //扫描文件目录已存在,如果没有创建该目录.
                 if (!Directory.Exists(ss))
                     Directory.CreateDirectory(ss);
-                IniHelper.WriteValue("指定路径", "扫描文件年月日", dt.GetDateTimeFormats('D')[3]);
+                IniHelper.WriteValue("指定路径", "扫描文件年月日", dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3]);
                 IniHelper.WriteValue("指定路径", "扫描文件完全路径", ss);
             }
         }
@@ -307,13 +322,13 @@ namespace PelmeVex.Forms
         {
             DateTime dt = DateTime.Now;
 
-            if (dt.GetDateTimeFormats('D')[3].ToString() != IniHelper.ReadValue("指定路径", "TempFilePath") || IniHelper.ReadValue("指定路径", "TempFilePath") == "")
+            if (dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3].ToString() != IniHelper.ReadValue("指定路径", "TempFilePath") || IniHelper.ReadValue("指定路径", "TempFilePath") == "")
             {
-                string ss = Application.StartupPath + "\\ScanDoc\\"  + dt.GetDateTimeFormats('D')[3];
+                string ss = Application.StartupPath + "\\ScanDoc\\"  + dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3];
                 //扫描文件目录已存在,如果没有创建该目录.
                 if (!Directory.Exists(ss))
                     Directory.CreateDirectory(ss);
-                IniHelper.WriteValue("指定路径", "TempFilePath", dt.GetDateTimeFormats('D')[3]);
+                IniHelper.WriteValue("指定路径", "TempFilePath", dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3]);
             }
         }
 

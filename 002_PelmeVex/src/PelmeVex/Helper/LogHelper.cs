@@ -12,5 +12,13 @@ namespace PelmeVex.Helper
         {
             Logger.Info(message);
         }
+
+        /// <summary>
+        /// 错误信息：说明和异常
+        /// </summary>
+        public static void Write(string message, System.Exception ex)
+        {
+            Logger.Error(message, ex);
+        }
     }
 }
