@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Text;
 using TalmeLor;
 
@@ -30,6 +31,7 @@ namespace PelmeVex
         /// 写入不同类型日志
         /// </summary>
         /// <param name="strList">内容</param>
+        [MethodImpl(MethodImplOptions.Synchronized)] // background tasks log too: one writer at a time
         public static void Info(params object[] strList)
         {
             string temp = "";
@@ -58,6 +60,7 @@ namespace PelmeVex
         /// 写入错误日志
         /// </summary>
         /// <param name="strList">内容</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Error(params object[] strList)
         {
             string temp = "";

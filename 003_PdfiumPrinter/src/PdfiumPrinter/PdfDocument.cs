@@ -13,6 +13,11 @@ namespace PdfiumPrinter
     {
         private IntPtr _document;
 
+        /// <summary>
+        /// pdfium is not thread-safe: one render or print job at a time.
+        /// </summary>
+        private static readonly object Pdfium = new object();
+
         static PdfDocument()
         {
             FPDF_InitLibrary();
@@ -47,35 +52,38 @@ namespace PdfiumPrinter
         /// </summary>
         public Image Render(int page, int width, int height, float dpi, bool forPrinting)
         {
-            IntPtr pdfPage = FPDF_LoadPage(_document, page);
-            if (pdfPage == IntPtr.Zero)
-                throw new ArgumentOutOfRangeException(nameof(page));
-            var image = new Bitmap(width, height, PixelFormat.Format32bppArgb);
-            IntPtr bitmap = FPDFBitmap_CreateEx(width, height, FPDFBitmap_BGRA, IntPtr.Zero, 0);
-            try
+            lock (Pdfium)
             {
-                FPDFBitmap_FillRect(bitmap, 0, 0, width, height, 0xFFFFFFFF);
-                FPDF_RenderPageBitmap(bitmap, pdfPage, 0, 0, width, height, 0, FPDF_ANNOT | (forPrinting ? FPDF_PRINTING : 0));
-                // Copies pdfium's BGRA rows into the bitmap, which keeps the same byte order.
-                BitmapData data = image.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, image.PixelFormat);
-                IntPtr buffer = FPDFBitmap_GetBuffer(bitmap);
-                int stride = FPDFBitmap_GetStride(bitmap);
-                byte[] row = new byte[width * 4];
-                for (int y = 0; y < height; y++)
+                IntPtr pdfPage = FPDF_LoadPage(_document, page);
+                if (pdfPage == IntPtr.Zero)
+                    throw new ArgumentOutOfRangeException(nameof(page));
+                var image = new Bitmap(width, height, PixelFormat.Format32bppArgb);
+                IntPtr bitmap = FPDFBitmap_CreateEx(width, height, FPDFBitmap_BGRA, IntPtr.Zero, 0);
+                try
                 {
-                    Marshal.Copy(buffer + y * stride, row, 0, row.Length);
-                    Marshal.Copy(row, 0, data.Scan0 + y * data.Stride, row.Length);
+                    FPDFBitmap_FillRect(bitmap, 0, 0, width, height, 0xFFFFFFFF);
+                    FPDF_RenderPageBitmap(bitmap, pdfPage, 0, 0, width, height, 0, FPDF_ANNOT | (forPrinting ? FPDF_PRINTING : 0));
+                    // Copies pdfium's BGRA rows into the bitmap, which keeps the same byte order.
+                    BitmapData data = image.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, image.PixelFormat);
+                    IntPtr buffer = FPDFBitmap_GetBuffer(bitmap);
+                    int stride = FPDFBitmap_GetStride(bitmap);
+                    byte[] row = new byte[width * 4];
+                    for (int y = 0; y < height; y++)
+                    {
+                        Marshal.Copy(buffer + y * stride, row, 0, row.Length);
+                        Marshal.Copy(row, 0, data.Scan0 + y * data.Stride, row.Length);
+                    }
+                    image.UnlockBits(data);
                 }
-                image.UnlockBits(data);
+                finally
+                {
+                    FPDFBitmap_Destroy(bitmap);
+                    FPDF_ClosePage(pdfPage);
+                }
+                if (dpi > 0)
+                    image.SetResolution(dpi, dpi);
+                return image;
             }
-            finally
-            {
-                FPDFBitmap_Destroy(bitmap);
-                FPDF_ClosePage(pdfPage);
-            }
-            if (dpi > 0)
-                image.SetResolution(dpi, dpi);
-            return image;
         }
 
         /// <summary>
@@ -83,24 +91,27 @@ namespace PdfiumPrinter
         /// </summary>
         public void Print(string printerName, short copies)
         {
-            int page = 0;
-            using (var printDocument = new PrintDocument())
+            lock (Pdfium)
             {
-                printDocument.PrinterSettings.PrinterName = printerName;
-                printDocument.PrinterSettings.Copies = copies;
-                printDocument.PrintController = new StandardPrintController();
-                printDocument.PrintPage += (sender, e) =>
+                int page = 0;
+                using (var printDocument = new PrintDocument())
                 {
-                    // Page sizes are in points, the page bounds in hundredths of an inch; rendered at 200 dpi.
-                    double width, height;
-                    FPDF_GetPageSizeByIndex(_document, page, out width, out height);
-                    float scale = (float)Math.Min(e.PageBounds.Width / width, e.PageBounds.Height / height);
-                    var bounds = new RectangleF(e.PageBounds.X, e.PageBounds.Y, (float)width * scale, (float)height * scale);
-                    using (Image image = Render(page, (int)(bounds.Width * 2), (int)(bounds.Height * 2), 200, true))
-                        e.Graphics.DrawImage(image, bounds);
-                    e.HasMorePages = ++page < PageCount;
-                };
-                printDocument.Print();
+                    printDocument.PrinterSettings.PrinterName = printerName;
+                    printDocument.PrinterSettings.Copies = copies;
+                    printDocument.PrintController = new StandardPrintController();
+                    printDocument.PrintPage += (sender, e) =>
+                    {
+                        // Page sizes are in points, the page bounds in hundredths of an inch; rendered at 200 dpi.
+                        double width, height;
+                        FPDF_GetPageSizeByIndex(_document, page, out width, out height);
+                        float scale = (float)Math.Min(e.PageBounds.Width / width, e.PageBounds.Height / height);
+                        var bounds = new RectangleF(e.PageBounds.X, e.PageBounds.Y, (float)width * scale, (float)height * scale);
+                        using (Image image = Render(page, (int)(bounds.Width * 2), (int)(bounds.Height * 2), 200, true))
+                            e.Graphics.DrawImage(image, bounds);
+                        e.HasMorePages = ++page < PageCount;
+                    };
+                    printDocument.Print();
+                }
             }
         }
 

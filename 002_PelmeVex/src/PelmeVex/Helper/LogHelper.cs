@@ -5,14 +5,12 @@ namespace PelmeVex.Helper
     /// </summary>
     public static class LogHelper
     {
-        private static readonly object _lock = new object();
-
         /// <summary>
-        /// 调试信息（后台任务也写：同一时刻只有一个写入日志文件）
+        /// 调试信息
         /// </summary>
         public static void Debug(string message)
         {
-            lock (_lock) Logger.Info(message);
+            Logger.Info(message);
         }
 
         /// <summary>
