@@ -123,7 +123,7 @@ namespace PelmeVex.Tests
                 var form = OpenWithPagesOnTheGlass(Color.Red);
                 var message = Answer("警告", DialogResult.OK);
                 Find<Button>(form, "btnScan").PerformClick();
-                Assert.Contains("未开通", message[0]);
+                Assert.Contains("没有此功能的设备模块", message[0]);
                 Assert.Empty(Find<ListBoxEx>(form, "lbFiles").Items);
                 Assert.True(Find<Button>(form, "btnScan").Enabled);
                 form.Close();

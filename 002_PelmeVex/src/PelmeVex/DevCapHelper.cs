@@ -6,12 +6,12 @@ using PelmeVex.Language.People;
 namespace PelmeVex
 {
     /// <summary>
-    /// 本机设备能力：开通的功能模块和打印机中的纸张
+    /// 本机设备能力：装有的设备模块（如批量复印的扫描模块）和打印机中的纸张
     /// </summary>
     public static class DevCapHelper
     {
         /// <summary>
-        /// 本机开通的功能模块（设置 DevModules，逗号分隔）
+        /// 本机装有的设备模块（设置 DevModules，逗号分隔）
         /// </summary>
         public static string Modules = ConfigurationManager.AppSettings["DevModules"] ?? "";
 
@@ -21,7 +21,7 @@ namespace PelmeVex
         public static int PaperCount = int.Parse(ConfigurationManager.AppSettings["PaperCount"] ?? "0");
 
         /// <summary>
-        /// 本机开通了该功能模块时返回 true，否则提示并返回 false
+        /// 本机装有该设备模块时返回 true，否则提示并返回 false
         /// </summary>
         public static bool CheckModule(string module, S1 s1, Form owner)
         {
@@ -29,7 +29,7 @@ namespace PelmeVex
             {
                 return true;
             }
-            SkinEx.Msg.ShowWarning("本机未开通此功能，请联系管理员");
+            SkinEx.Msg.ShowWarning("本机没有此功能的设备模块，请联系管理员");
             return false;
         }
 
