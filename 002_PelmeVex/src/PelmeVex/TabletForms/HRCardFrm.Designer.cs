@@ -217,6 +217,28 @@ namespace PelmeVex.TabletForms
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HRCardFrm_FormClosing);
             this.Load += new System.EventHandler(this.HRCardFrm_Load);
             this.SizeChanged += new System.EventHandler(this.HRCardFrm_SizeChanged);
+            // 布局：返回、标题在上，打印在下，页签占其余；每页两个半宽的证照栏（名称在上，拍照在下，照片居中，旋转钮在右上角）
+            this.ClientSize = new System.Drawing.Size(1000, 720);
+            this.lblBack.Dock = this.lblTitle.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lblBack.Height = 36;
+            this.lblBack.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblTitle.Height = 44;
+            this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnPrint.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.btnPrint.Height = 56;
+            this.dSkinTabPage2.Text = this.lblT1.Text + " / " + this.lblT2.Text;
+            this.dSkinTabPage3.Text = this.labelEx1.Text + " / " + this.labelEx2.Text;
+            this.pnlLeft.Width = this.panelEx1.Width = this.panelEx2.Width = this.panelEx3.Width = 496;
+            this.lblT1.Dock = this.lblT2.Dock = this.labelEx1.Dock = this.labelEx2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lblT1.Height = this.lblT2.Height = this.labelEx1.Height = this.labelEx2.Height = 36;
+            this.lblT1.TextAlign = this.lblT2.TextAlign = this.labelEx1.TextAlign = this.labelEx2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnScan1.Dock = this.btnScan2.Dock = this.buttonEx1.Dock = this.buttonEx2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.btnScan1.Height = this.btnScan2.Height = this.buttonEx1.Height = this.buttonEx2.Height = 56;
+            this.pic1.Dock = this.pic2.Dock = this.pic3.Dock = this.pic4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pic1.SizeMode = this.pic2.SizeMode = this.pic3.SizeMode = this.pic4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic1.BorderStyle = this.pic2.BorderStyle = this.pic3.BorderStyle = this.pic4.BorderStyle = this.pic1Right90.BorderStyle = this.pic2Right90.BorderStyle = this.pic3Right90.BorderStyle = this.pic4Right90.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pic1Right90.Bounds = this.pic2Right90.Bounds = this.pic3Right90.Bounds = this.pic4Right90.Bounds = new System.Drawing.Rectangle(446, 42, 40, 40);
+            this.pic1Right90.Anchor = this.pic2Right90.Anchor = this.pic3Right90.Anchor = this.pic4Right90.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.panelEx3.ResumeLayout(false);
             this.panelEx2.ResumeLayout(false);
             this.panelEx1.ResumeLayout(false);

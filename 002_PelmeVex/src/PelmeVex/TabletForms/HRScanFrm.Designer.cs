@@ -76,6 +76,21 @@ namespace PelmeVex.TabletForms
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HRScanFrm_FormClosing);
             this.Load += new System.EventHandler(this.HRScanFrm_Load);
             this.SizeChanged += new System.EventHandler(this.HRScanFrm_SizeChanged);
+            // 布局：返回在上，打印在下，证照栏占其余（名称在上，拍照在下，照片居中，旋转钮在右上角）
+            this.ClientSize = new System.Drawing.Size(560, 760);
+            this.lblBack.Dock = this.lblTitle.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lblBack.Height = 36;
+            this.lblBack.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblTitle.Height = 44;
+            this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnPrint.Dock = this.btnScan.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.btnPrint.Height = this.btnScan.Height = 56;
+            this.pic1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pic1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pic1.BorderStyle = this.picRight90.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlMain.Width = 560;
+            this.picRight90.Bounds = new System.Drawing.Rectangle(510, 50, 40, 40);
+            this.picRight90.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.pnlMain.ResumeLayout(false);
             this.ResumeLayout(false);
         }
