@@ -4,8 +4,6 @@ using PelmeVex.Response;
 using SkinEx.HttpApi;
 using System;
 using System.Collections.Specialized;
-using System.Net;
-using System.Text;
 
 namespace PelmeVex.Class
 {
@@ -25,12 +23,9 @@ namespace PelmeVex.Class
                 FileTransDelResponse response;
                 try
                 {
-                    using (var client = new WebClient())
-                    {
-                        var form = new NameValueCollection { { "userId", request.userId }, { "reFileName", request.reFileName } };
-                        byte[] answer = client.UploadValues(HttpHelper.WebUrl + "/FileTrans.ashx?action=FileTransDel", form);
-                        response = JsonConvert.DeserializeObject<FileTransDelResponse>(Encoding.UTF8.GetString(answer));
-                    }
+                    var form = new NameValueCollection { { "userId", request.userId }, { "reFileName", request.reFileName } };
+                    string answer = PelmeVexClientHelper.Post(HttpHelper.WebUrl + "/FileTrans.ashx?action=FileTransDel", form);
+                    response = JsonConvert.DeserializeObject<FileTransDelResponse>(answer);
                 }
                 catch (Exception ex)
                 {
