@@ -29,19 +29,19 @@ namespace PrintServer
             string dir = UserFiles(form["userId"]);
             string reFileName = form["reFileName"] ?? "";
             if (string.IsNullOrEmpty(form["userId"]))
-                return "{\"status\":1,\"msg\":\"没有用户\"}";
+                return Json.Serialize(new { status = 1, msg = "没有用户" });
             if (reFileName == "全部")
             {
                 string[] files = Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0];
                 foreach (string file in files)
                     File.Delete(file);
-                return "{\"status\":0,\"msg\":\"已删除 " + files.Length + " 个文件\"}";
+                return Json.Serialize(new { status = 0, msg = "已删除 " + files.Length + " 个文件" });
             }
             string path = Path.Combine(dir, Path.GetFileName(reFileName));
             if (!File.Exists(path))
-                return "{\"status\":1,\"msg\":\"没有该文件\"}";
+                return Json.Serialize(new { status = 1, msg = "没有该文件" });
             File.Delete(path);
-            return "{\"status\":0,\"msg\":\"已删除\"}";
+            return Json.Serialize(new { status = 0, msg = "已删除" });
         }
     }
 }

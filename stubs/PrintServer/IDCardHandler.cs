@@ -8,15 +8,12 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Web;
-using System.Web.Script.Serialization;
 using QRCoder;
 
 namespace PrintServer
 {
     public static partial class Server
     {
-        private static readonly JavaScriptSerializer IDCardJson = new JavaScriptSerializer { MaxJsonLength = int.MaxValue };
-
         /// <summary>
         /// A pay order for totalFee (fen) of the ID cards in attach, timing out after timeOut seconds:
         /// kept as orders/&lt;token&gt;.json, its state (1) in orders/&lt;token&gt;.state; the answer holds
@@ -38,12 +35,12 @@ namespace PrintServer
                 ["timeOut"] = int.Parse(form["timeOut"]),
             };
             string dir = Directory.CreateDirectory(Path.Combine(DataDir, "orders")).FullName;
-            File.WriteAllText(Path.Combine(dir, token + ".json"), IDCardJson.Serialize(order));
+            File.WriteAllText(Path.Combine(dir, token + ".json"), Json.Serialize(order));
             File.WriteAllText(Path.Combine(dir, token + ".state"), "1");
             using (var generator = new QRCodeGenerator())
             using (QRCodeData qr = generator.CreateQrCode($"http://{request.Url.Authority}/Pay.ashx?token={token}", QRCodeGenerator.ECCLevel.M))
                 order["qrUri"] = "data:image/png;base64," + Convert.ToBase64String(new PngByteQRCode(qr).GetGraphic(8));
-            return IDCardJson.Serialize(order);
+            return Json.Serialize(order);
         }
 
         /// <summary>
@@ -54,12 +51,12 @@ namespace PrintServer
         {
             string file = Path.Combine(DataDir, "orders", Path.GetFileName(Form(request, body)["token"] ?? "") + ".json");
             if (!File.Exists(file)) return "";
-            var order = IDCardJson.Deserialize<Dictionary<string, object>>(File.ReadAllText(file));
+            var order = Json.Deserialize<Dictionary<string, object>>(File.ReadAllText(file));
             string stateFile = Path.ChangeExtension(file, ".state");
             int state = int.Parse(File.ReadAllText(stateFile).Trim());
             if (state == 1 && DateTime.Now > File.GetLastWriteTime(file).AddSeconds((int)order["timeOut"]))
                 File.WriteAllText(stateFile, (state = 3).ToString());
-            return IDCardJson.Serialize(new { State = state, Actualpayprice = order["actualPayPrice"], IdCards = order["idCards"] });
+            return Json.Serialize(new { State = state, Actualpayprice = order["actualPayPrice"], IdCards = order["idCards"] });
         }
 
         /// <summary>
@@ -70,10 +67,10 @@ namespace PrintServer
         {
             NameValueCollection form = Form(request, body);
             if (string.IsNullOrEmpty(form["front"]) || string.IsNullOrEmpty(form["rear"]))
-                return IDCardJson.Serialize(new { code = 0, msg = "缺少证件照片" });
+                return Json.Serialize(new { code = 0, msg = "缺少证件照片" });
             string html = $"<!DOCTYPE html>\n<html>\n<head><meta charset=\"utf-8\" /><title>{HttpUtility.HtmlEncode(form["name"])} {HttpUtility.HtmlEncode(form["idCard"])}</title></head>\n<body>\n"
                 + $"<img class=\"card\" id=\"front\" src=\"data:image/jpeg;base64,{form["front"]}\" />\n<img class=\"card\" id=\"rear\" src=\"data:image/jpeg;base64,{form["rear"]}\" />\n</body>\n</html>\n";
-            return IDCardJson.Serialize(new { code = 1, msg = "", data = html });
+            return Json.Serialize(new { code = 1, msg = "", data = html });
         }
     }
 }

@@ -1,13 +1,13 @@
 // Stand-in server endpoints of the menu (IYTContextMenuFrm): feedback and its confirmation, binding a machine to a user,
 // and the update XML with its package files. State lives under DataDir (feedback\, devices\, update\<version>\).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Security;
 using System.Security.Cryptography;
 using System.Text;
-using System.Web;
 
 namespace PrintServer
 {
@@ -30,7 +30,7 @@ namespace PrintServer
                 Directory.CreateDirectory(Path.Combine(DataDir, "feedback"));
                 File.WriteAllText(Path.Combine(DataDir, "feedback", serial + ".txt"), $"type={form["type"]}\nsoft={form["soft"]}\nuserInfo={form["userInfo"]}\ncontent={form["content"]}\n");
             }
-            return $"{{\"serial\":{HttpUtility.JavaScriptStringEncode(serial, true)},\"r\":{HttpUtility.JavaScriptStringEncode(r, true)}}}";
+            return Json.Serialize(new { serial, r });
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace PrintServer
             string error = !File.Exists(file + ".txt") ? "反馈单不存在" : File.Exists(file + ".confirmed") ? "反馈单已确认" : null;
             if (error != null)
             {
-                return $"{{{HttpUtility.JavaScriptStringEncode(serial, true)}:{HttpUtility.JavaScriptStringEncode(error, true)}}}";
+                return Json.Serialize(new Dictionary<string, string> { [serial] = error });
             }
             File.WriteAllText(file + ".confirmed", DateTime.Now.ToString("s"));
             return "{}";
@@ -88,10 +88,10 @@ namespace PrintServer
         /// <summary>
         /// A package file of an update version.
         /// </summary>
-        public static string updateFile(HttpListenerRequest request, string body)
+        public static byte[] updateFile(HttpListenerRequest request, string body)
         {
             var form = Form(request, body);
-            return File.ReadAllText(Path.Combine(DataDir, "update", Path.GetFileName(form["version"]), Path.GetFileName(form["name"])));
+            return File.ReadAllBytes(Path.Combine(DataDir, "update", Path.GetFileName(form["version"]), Path.GetFileName(form["name"])));
         }
     }
 }

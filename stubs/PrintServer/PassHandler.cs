@@ -12,7 +12,7 @@ namespace PrintServer
 {
     public static partial class Server
     {
-        private static readonly JavaScriptSerializer Json = new JavaScriptSerializer();
+        private static readonly JavaScriptSerializer Json = new JavaScriptSerializer { MaxJsonLength = int.MaxValue };
 
         /// <summary>
         /// A store asks for its log-off/print authorisation: the request is appended to
