@@ -1,6 +1,5 @@
 // Stand-in for the commercial DSkin WinForms skin library, which no registry serves: each control is the WinForms control it stands for; style-only properties are kept and do nothing else.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Text.RegularExpressions;
@@ -111,16 +110,9 @@ namespace DSkin.Controls
             get => _url;
             set { _url = value; if (IsHandleCreated) BeginInvoke(new Action(RaiseReady)); }
         }
-        public string PrinterName { get; private set; }
-        public bool IsPrintColor { get; private set; }
-        public List<string> InvokedScripts { get; } = new List<string>();
-
-        public void SetPrintOption(string printer, bool isPrintColor) { PrinterName = printer; IsPrintColor = isPrintColor; }
-        public object InvokeScript(string name, params string[] args)
-        {
-            InvokedScripts.Add(name + "(" + string.Join(",", args) + ")");
-            return null;
-        }
+        // The page's print options and scripts: no page is rendered here, so both do nothing.
+        public void SetPrintOption(string printer, bool isPrintColor) { }
+        public object InvokeScript(string name, params string[] args) => null;
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);

@@ -41,8 +41,10 @@ namespace PelmeVex.Tests
             return form;
         }
 
-        // Whether cups-pdf wrote a job of that many pages into ~/PDF since start (other jobs may print meanwhile).
-        private static bool Printed(DateTime start, int pages) => Directory.GetFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"), "*.pdf")
+        private static readonly string PdfOut = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+
+        // Whether cups-pdf wrote a job of that many pages into ~/PDF since start (other jobs may print meanwhile; no ~/PDF yet: none).
+        private static bool Printed(DateTime start, int pages) => Directory.Exists(PdfOut) && Directory.GetFiles(PdfOut, "*.pdf")
             .Where(f => File.GetLastWriteTime(f) >= start).Any(f => { try { using (var pdf = PdfReader.Open(f, PdfDocumentOpenMode.Import)) return pdf.PageCount == pages; } catch (Exception) { return false; } });
 
         private static T Field<T>(Form form, string name) => (T)typeof(BatchIDCartFrm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

@@ -2,7 +2,6 @@ using DSkin.DirectUI;
 using DSkin.DirectUI.DuiMiniBlink;
 using Newtonsoft.Json;
 using PdfPrintingNet;
-using SkinEx.DUIControls;
 using SkinEx.Forms;
 using SkinEx.HttpApi;
 using SkinEx.UI;

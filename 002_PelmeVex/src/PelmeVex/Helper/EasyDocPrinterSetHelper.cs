@@ -1,6 +1,7 @@
 using PelmeVex.Helper;
 using PelmeVex.Messages;
 using Newtonsoft.Json;
+using PdfPrintingNet;
 using System.Runtime.CompilerServices;
 using System.Web;
 using System.Windows.Forms;

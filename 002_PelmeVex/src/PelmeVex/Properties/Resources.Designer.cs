@@ -720,7 +720,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap clogoIcon {
             get {
-                return (System.Drawing.Bitmap)SkinEx.ResourceHelper.Img("clogoIcon");
+                return Img("clogoIcon");
             }
         }
         
@@ -729,7 +729,7 @@ namespace PelmeVex.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap clogologo {
             get {
-                return (System.Drawing.Bitmap)SkinEx.ResourceHelper.Img("clogologo");
+                return Img("clogologo");
             }
         }
     }
