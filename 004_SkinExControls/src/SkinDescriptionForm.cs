@@ -16,6 +16,7 @@ namespace SkinEx.Dialogs
             MaximizeBox = false;
             MinimizeBox = false;
             var ok = new Button { Text = "确定", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+            ok.Click += (s, e) => Close();
             Controls.Add(new Label { Text = text, Dock = DockStyle.Fill, Padding = new Padding(12) });
             Controls.Add(ok);
             AcceptButton = ok;

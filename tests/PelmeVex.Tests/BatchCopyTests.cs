@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using PdfSharp.Pdf.IO;
@@ -35,26 +36,11 @@ namespace PelmeVex.Tests
             return form;
         }
 
-        // Answers the next modal dialog whose title is given (SkinEx.Msg or MessageBox) from a timer.
-        private static string[] Answer(string title, DialogResult result)
-        {
-            var text = new string[1];
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title && f.Modal);
-                if (dialog == null)
-                    return;
-                timer.Stop();
-                text[0] = string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text));
-                dialog.DialogResult = result;
-            };
-            timer.Start();
-            return text;
-        }
+        // The colour in the middle of the preview.
+        private static Color Preview(Form form) => ((Bitmap)Find<PictureBox>(form, "picBox").Image).GetPixel(200, 290);
 
         [Fact]
-        public void ScanningTwoPagesListsTwoPreviewsAndDeletingOneKeepsTheOther()
+        public void ScanningTwoPagesListsTwoPreviewsAndDeletingThePreviewedOneShowsTheOther()
         {
             var form = OpenWithPagesOnTheGlass(Color.Red, Color.Blue);
             Find<Button>(form, "btnScan").PerformClick();
@@ -63,12 +49,27 @@ namespace PelmeVex.Tests
             Assert.Equal(2, items.Count);
             Assert.All(items, item => Assert.True(item.Image != null && File.Exists(item.ImageTag)));
             Assert.NotEqual(items[0].ImageTag, items[1].ImageTag);
-            Assert.NotNull(Find<PictureBox>(form, "picBox").Image);
+            Assert.True(Preview(form).B > 200); // the last page scanned
 
-            items[0].Controls.Cast<Button>().Single().PerformClick();
-            Assert.Same(items[1], Find<ListBoxEx>(form, "lbFiles").Items.Cast<object>().Single());
-            Assert.False(File.Exists(items[0].ImageTag));
-            Assert.True(File.Exists(items[1].ImageTag));
+            items[1].Controls.Cast<Button>().Single().PerformClick();
+            Assert.Same(items[0], Find<ListBoxEx>(form, "lbFiles").Items.Cast<object>().Single());
+            Assert.False(File.Exists(items[1].ImageTag));
+            Assert.True(File.Exists(items[0].ImageTag));
+            Assert.True(Preview(form).R > 200 && Preview(form).B < 80);
+
+            // Leaving the print window with 返回 leaves 打印 usable.
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form zoom = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "PictureZoomFrm");
+                if (zoom == null)
+                    return;
+                timer.Stop();
+                Find<Button>(zoom, "btnBack").PerformClick();
+            };
+            timer.Start();
+            Find<Button>(form, "btnPrint").PerformClick();
+            Assert.True(Find<Button>(form, "btnPrint").Enabled);
             form.Close();
         }
 
@@ -114,24 +115,32 @@ namespace PelmeVex.Tests
         }
 
         [Fact]
-        public void AFailedModuleCheckStopsBeforeScanning()
+        public void AFailedModuleCheckOrAnEmptyGlassLeavesScanUsableAndBackClosesTheScreen()
         {
             string modules = DevCapHelper.Modules;
             DevCapHelper.Modules = "";
+            var form = OpenWithPagesOnTheGlass();
             try
             {
-                var form = OpenWithPagesOnTheGlass(Color.Red);
                 var message = Answer("警告", DialogResult.OK);
                 Find<Button>(form, "btnScan").PerformClick();
                 Assert.Contains("没有此功能的设备模块", message[0]);
-                Assert.Empty(Find<ListBoxEx>(form, "lbFiles").Items);
                 Assert.True(Find<Button>(form, "btnScan").Enabled);
-                form.Close();
             }
             finally
             {
                 DevCapHelper.Modules = modules;
             }
+
+            var empty = Answer("警告", DialogResult.OK);
+            Find<Button>(form, "btnScan").PerformClick();
+            Assert.Contains("扫描仪中没有纸张", empty[0]);
+            Assert.Empty(Find<ListBoxEx>(form, "lbFiles").Items);
+            Assert.False(Find<PictureBox>(form, "picLoading").Visible);
+            Assert.True(Find<Button>(form, "btnScan").Enabled);
+
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Label>(form, "lblBack"), new object[] { EventArgs.Empty });
+            WaitFor(() => form.IsDisposed);
         }
     }
 }

@@ -162,20 +162,24 @@ namespace PelmeVex.Tests
         [Fact]
         public void PriceIsRecomputedFromTheUnitPricesAndTheCounts()
         {
-            // Dict.json: PagesPrice "0.5,2" (black, colour).
-            using (var form = new EditPriceFrm(Order()))
+            // Dict.json: PagesPrice "0.5,2" (black, colour). An order of more than 100 pages opens too.
+            UserPrintDto order = Order();
+            order.TotalPages = 210;
+            order.BlackCountes = 208;
+            using (var form = new EditPriceFrm(order))
             {
                 form.Show();
                 var black = (NumericUpDown)Find(form, "numHeiBai");
                 var colour = (NumericUpDown)Find(form, "numCaiSe");
                 Func<decimal> price = () => decimal.Parse(Find(form, "txtPrice").Text);
+                Assert.Equal(208, black.Value);
                 colour.Value = 3;
-                Assert.Equal(8 * 0.5m + 3 * 2m, price());
+                Assert.Equal(208 * 0.5m + 3 * 2m, price());
                 colour.Value = 0;
-                Assert.Equal(10 * 0.5m, price());
+                Assert.Equal(210 * 0.5m, price());
                 black.Value = 0;
                 colour.Value = 1;
-                Assert.Equal(10 * 2m, price());
+                Assert.Equal(210 * 2m, price());
             }
         }
 
@@ -183,10 +187,10 @@ namespace PelmeVex.Tests
         public void CornerNoticeSizesToItsTextSlidesUpAtTheBottomRightAndLeavesAfterTheTimeOut()
         {
             Config.PrintConfig.TipsTimeOut = 1;
-            var form = (FrmLowerRightCorner)Program.CreateForm(new[] { "FrmLowerRightCorner" });
-            form.SetInfo("提示", "您的文件已打印完成，请到自助打印机取件");
+            var form = (FrmLowerRightCorner)Program.CreateForm(new[] { "FrmLowerRightCorner", "提示", "您的文件已打印完成，请到自助打印机取件" });
             form.Show();
             Control label = Find(form, "lblContent");
+            Assert.Equal("您的文件已打印完成，请到自助打印机取件", label.Text);
             Assert.Equal(TextRenderer.MeasureText(label.Text, label.Font).Width + 100, form.Width);
             Assert.Equal(label.Height + 50, form.Height);
             Assert.Equal(Screen.PrimaryScreen.WorkingArea.Right, form.Right);

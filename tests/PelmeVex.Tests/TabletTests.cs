@@ -3,8 +3,10 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PelmeVex.DAL;
+using PdfSharp.Pdf.IO;
 using PelmeVex.TabletForms;
 using Xunit;
 
@@ -26,8 +28,32 @@ namespace PelmeVex.Tests
             Assert.True(condition());
         }
 
+        // Answers the next modal dialog whose title is given (SkinEx.Msg or MessageBox) from a timer.
+        internal static string[] Answer(string title, DialogResult result)
+        {
+            var text = new string[1];
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title && f.Modal);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                text[0] = string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text));
+                dialog.DialogResult = result;
+            };
+            timer.Start();
+            return text;
+        }
+
+        private static readonly string PdfOut = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+
+        // Whether cups-pdf wrote a job of that many pages into ~/PDF since start (other jobs may print meanwhile; no ~/PDF yet: none).
+        internal static bool Printed(DateTime start, int pages) => Directory.Exists(PdfOut) && Directory.GetFiles(PdfOut, "*.pdf")
+            .Where(f => File.GetLastWriteTime(f) >= start).Any(f => { try { using (var pdf = PdfReader.Open(f, PdfDocumentOpenMode.Import)) return pdf.PageCount == pages; } catch (Exception) { return false; } });
+
         [Fact]
-        public void HRCardFrmCapturesTheResidencePermitIntoItsFolderNamedByTheStoredScanid()
+        public void HRCardFrmNamesItsPhotosByTheStartsPersonAndStoredScanidAndPrintsOnePageAPhoto()
         {
             using (var connection = SqliteHelper.Open())
             using (var command = connection.CreateCommand())
@@ -37,11 +63,12 @@ namespace PelmeVex.Tests
                 command.Parameters.AddWithValue("@scanid", "S0007");
                 command.ExecuteNonQuery();
             }
-            var form = (FrmPadBase)Program.CreateForm(new[] { "HRCardFrm" });
-            form.bl01 = "B01";
-            form.xm = "张三";
-            form.OldYhid = "Y7";
+            string person = Path.Combine(Path.GetTempPath(), "person.json");
+            File.WriteAllText(person, "{\"OldYhid\": \"Y7\", \"bl01\": \"B01\", \"xm\": \"张三\"}");
+            var form = (FrmPadBase)Program.CreateForm(new[] { "HRCardFrm", person });
             form.Show();
+            Find<Button>(form, "btnScan1").PerformClick();
+            WaitFor(() => Find<Control>(form, "pic1Right90").Visible);
             Find<Button>(form, "btnScan2").PerformClick();
 
             var pic = Find<PictureBox>(form, "pic2");
@@ -51,6 +78,22 @@ namespace PelmeVex.Tests
             Assert.True(File.Exists(pic.ImageLocation));
             Assert.Equal(pic.Width, pic.Image.Width);
             Assert.Equal(pic.ImageLocation, form.PicDisplayList.Single());
+
+            // 打印 opens the print window; 打印 there prints both photos, one a page.
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form zoom = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "PictureZoomFrm");
+                if (zoom == null)
+                    return;
+                timer.Stop();
+                Answer("提示", DialogResult.OK); // 打印完成
+                Find<Button>(zoom, "btnPrint").PerformClick();
+            };
+            timer.Start();
+            Find<Button>(form, "btnPrint").PerformClick();
+            WaitFor(() => Printed(start, 2), 60);
             form.Close();
         }
 
@@ -70,6 +113,12 @@ namespace PelmeVex.Tests
             using (var photo = Image.FromFile(pic.ImageLocation))
                 Assert.Equal(new Size(1205, 1620), photo.Size);
             Assert.Equal(new Size(1205, 1620), pic.Image.Size);
+
+            // The rotate button turns the photo to the right, in the box and in its file.
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Control>(form, "picRight90"), new object[] { EventArgs.Empty });
+            Assert.Equal(new Size(1620, 1205), pic.Image.Size);
+            using (var photo = Image.FromFile(pic.ImageLocation))
+                Assert.Equal(new Size(1620, 1205), photo.Size);
             form.Close();
         }
 

@@ -89,6 +89,7 @@ namespace PelmeVex
             // numHeiBai
             // 
             this.numHeiBai.Location = new System.Drawing.Point(100, 110);
+            this.numHeiBai.Maximum = new decimal(new int[] { 2147483647, 0, 0, 0 });
             this.numHeiBai.Name = "numHeiBai";
             this.numHeiBai.Size = new System.Drawing.Size(100, 24);
             this.numHeiBai.ValueChanged += new System.EventHandler(this.numHeiBai_ValueChanged);
@@ -103,6 +104,7 @@ namespace PelmeVex
             // numCaiSe
             // 
             this.numCaiSe.Location = new System.Drawing.Point(300, 110);
+            this.numCaiSe.Maximum = new decimal(new int[] { 2147483647, 0, 0, 0 });
             this.numCaiSe.Name = "numCaiSe";
             this.numCaiSe.Size = new System.Drawing.Size(100, 24);
             this.numCaiSe.ValueChanged += new System.EventHandler(this.numCaiSe_ValueChanged);

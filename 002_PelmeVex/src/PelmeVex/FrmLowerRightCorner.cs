@@ -34,6 +34,7 @@ namespace PelmeVex
         }
         public void SetInfo( string title, string content)
         {
+            Text = title;
             lblContent.Text = content;
         }
 

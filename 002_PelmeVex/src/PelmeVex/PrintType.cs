@@ -8,6 +8,10 @@ namespace PelmeVex
         /// <summary>
         /// 批量复印
         /// </summary>
-        BCCopy
+        BCCopy,
+        /// <summary>
+        /// 人员证照
+        /// </summary>
+        HRPhoto
     }
 }

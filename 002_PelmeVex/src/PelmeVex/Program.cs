@@ -18,13 +18,16 @@ namespace PelmeVex
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Form form = CreateForm(args);
-            // A dialog runs modal, so that setting its DialogResult closes it.
-            if (form is SkinEx.Forms.FrmDialogBase) form.ShowDialog(); else Application.Run(form);
+            // A dialog runs modal, so that setting its DialogResult closes it; it is disposed once closed.
+            if (form is SkinEx.Forms.FrmDialogBase) using (form) form.ShowDialog(); else Application.Run(form);
         }
 
         /// <summary>
         /// Creates the screen named by args[0] with the remaining arguments: text as is, a number
         /// for an int, an enum member by name, the path of a .json file for any other class.
+        /// Arguments the constructor doesn't take: a .json file sets the form's public fields by name
+        /// (e.g. BatchIDCartFrm's _printResultDTO, a tablet screen's OldYhid, bl01, xm); a notice
+        /// (FrmLowerRightCorner) takes a title and a content.
         /// </summary>
         public static Form CreateForm(string[] args)
         {
@@ -34,12 +37,16 @@ namespace PelmeVex
             var ctor = type.GetConstructors().OrderBy(c => values.Length <= c.GetParameters().Length ? 0 : 1).First(c => c.GetParameters().Count(p => !p.IsOptional) <= values.Length);
             var parameters = ctor.GetParameters();
             var form = (Form)ctor.Invoke(parameters.Select((p, i) => i < values.Length ? Convert(values[i], p.ParameterType) : p.DefaultValue).ToArray());
-            // a .json file the constructor doesn't take goes to the form's public field of a class type (e.g. BatchIDCartFrm._printResultDTO)
-            foreach (string value in values.Skip(parameters.Length))
-            {
-                var field = type.GetFields().First(f => f.FieldType.IsClass && f.FieldType != typeof(string));
-                field.SetValue(form, Convert(value, field.FieldType));
-            }
+            // the batch copy screen tells that the customer leaves it (返回, or no more copies after a print):
+            // it closes once the print window's modal loop has ended
+            if (form is TabletForms.BatchCopyPrintFrm batchCopy)
+                batchCopy.OnComplete += () => batchCopy.BeginInvoke(new Action(batchCopy.Close));
+            string[] rest = values.Skip(parameters.Length).ToArray();
+            if (form is FrmLowerRightCorner notice && rest.Length == 2)
+                notice.SetInfo(rest[0], rest[1]);
+            else
+                foreach (string value in rest)
+                    JsonConvert.PopulateObject(File.ReadAllText(value), form);
             return form;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
@@ -17,6 +18,11 @@ namespace PdfiumPrinter
         /// pdfium is not thread-safe: one render or print job at a time.
         /// </summary>
         private static readonly object Pdfium = new object();
+
+        /// <summary>
+        /// 各打印机的默认设置（颜色、双面、纸张）：打印从它开始
+        /// </summary>
+        public static readonly Dictionary<string, PrinterSettings> PrinterDefaults = new Dictionary<string, PrinterSettings>();
 
         static PdfDocument()
         {
@@ -96,6 +102,12 @@ namespace PdfiumPrinter
                 int page = 0;
                 using (var printDocument = new PrintDocument())
                 {
+                    PrinterSettings defaults;
+                    if (PrinterDefaults.TryGetValue(printerName, out defaults))
+                    {
+                        printDocument.PrinterSettings = (PrinterSettings)defaults.Clone();
+                        printDocument.DefaultPageSettings = (PageSettings)defaults.DefaultPageSettings.Clone();
+                    }
                     printDocument.PrinterSettings.PrinterName = printerName;
                     printDocument.PrinterSettings.Copies = copies;
                     printDocument.PrintController = new StandardPrintController();

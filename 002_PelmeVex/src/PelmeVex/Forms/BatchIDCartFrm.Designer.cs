@@ -277,7 +277,8 @@ namespace PelmeVex.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "证件合成";
             this.Load += new System.EventHandler(this.BatchIDCartFrm_Load);
-            this.OnStartPrint += new PelmeVex.Forms.StartPrintHandler(this.StartPrint);
+            // 顾客的打印（不是管理员）先下单支付，支付后打印
+            this.OnStartPrint += isManagerPrint => this.StartPrint(!isManagerPrint);
             this.OnCancelPrint += new PelmeVex.Forms.CancelPrintHandler(this.CancelPrint);
             ((System.ComponentModel.ISupportInitialize)(this.numCopy)).EndInit();
             this.panelEx2.ResumeLayout(false);

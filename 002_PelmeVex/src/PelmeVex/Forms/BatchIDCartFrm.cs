@@ -125,7 +125,7 @@ namespace PelmeVex.Forms
         public bool MergePDFFiles()
         {
             var idCardPrintFilePath = _printResultDTO.TakeImgPath.GetPdfIDCardPrintFilePath();
-            var pdfArray = Directory.GetFiles(_printResultDTO.TakeImgPath, "*.pdf");
+            var pdfArray = Directory.GetFiles(_printResultDTO.TakeImgPath, "*.pdf").Where(f => _printResultDTO._signData.Any(s => s._code == Path.GetFileNameWithoutExtension(f)));
             foreach (var item in pdfArray)
             {
                 printId = 0;
@@ -146,6 +146,7 @@ namespace PelmeVex.Forms
                 File.Delete(idCardPrintFilePath);
 
             pdfPrint.Print(idCardPrintFilePath, cbPrinterNames.Text, (uint)numCopy.IntegerValue);
+            File.Delete(idCardPrintFilePath);
             return true;
         }
         /// <summary>

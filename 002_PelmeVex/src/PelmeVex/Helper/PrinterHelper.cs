@@ -25,12 +25,9 @@ namespace PelmeVex.Helper
         }
 
         /// <summary>
-        /// 设置打印机的默认参数：color 1 彩色、2 黑白（0 不变），duplex 双面，width/height 纸张毫米（0 不变）
+        /// 设置打印机的默认参数：color 1 彩色、2 黑白（0 不变），duplex 双面，width/height 纸张毫米（0 不变）；
+        /// 本程序此后在这台打印机上的打印按它进行
         /// </summary>
-        /// <remarks>
-        /// .NET's PrinterSettings reach no further than the returned settings: they cannot write the
-        /// driver's defaults back, so other programs and later print jobs don't see them.
-        /// </remarks>
         public static PrinterSettings SetPrintParam(string printerName, int color = 0, bool duplex = false, double width = 0, double height = 0)
         {
             var settings = new PrinterSettings { PrinterName = printerName };
@@ -39,6 +36,7 @@ namespace PelmeVex.Helper
             settings.Duplex = duplex ? Duplex.Vertical : Duplex.Simplex;
             if (width > 0 && height > 0)
                 settings.DefaultPageSettings.PaperSize = new PaperSize(width + "x" + height + "mm", (int)(width / 25.4 * 100), (int)(height / 25.4 * 100));
+            PdfiumPrinter.PdfDocument.PrinterDefaults[printerName] = settings;
             return settings;
         }
     }

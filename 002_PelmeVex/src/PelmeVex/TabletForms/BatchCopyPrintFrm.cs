@@ -110,7 +110,8 @@ namespace PelmeVex.TabletForms
                 scanWrapper.ScanWithOption(NativeHelper.ScanMode.SmartDispatch, 200, 1, NativeHelper.TiffCompression.Uncompressed, false, saveDir, RotateFlipType.RotateNoneFlipNone, (ret, msg, result, listResult) => {
                     X.WriteLog("扫描后执行回调，"+ ret+": "+ msg + ": "+result, LogType.Info);
                     retCode = ret;
-                    // Results are fetched only for code 0; any other code is only logged.
+                    // Results are fetched for code 0; any other code (e.g. no paper on the glass) shows the
+                    // scanner's message and makes Scan usable again.
                     if (retCode == 0)
                     {
                         scanWrapper.GetScanResults(ret =>
@@ -133,6 +134,15 @@ namespace PelmeVex.TabletForms
                         }, msg => {
                             X.WriteLog("调用GetScanResults返回错误：" + JsonConvert.SerializeObject(msg), LogType.Error);
                         });
+                    }
+                    else
+                    {
+                        this.Invoke(new Action(() =>
+                        {
+                            picLoading.Visible = false;
+                            btnScan.Enabled = true;
+                            SkinEx.Msg.ShowWarning(msg);
+                        }));
                     }
                 });
             })();
@@ -226,10 +236,14 @@ namespace PelmeVex.TabletForms
                 // Deletes the page's own folder.
                 Directory.Delete(dir, true);
             }
-            // Once the last item is gone, the panel is reset instead of previewed.
+            // The remaining items are numbered again and one of them is previewed; once the last item
+            // is gone, the panel is reset instead.
+            NumberOfPages = 0;
+            foreach (PelmeVex.Controls.DuiScanPictureBox item in lbFiles.Items)
+                item.Tag = ++NumberOfPages;
             if (lbFiles.Items.Count > 0)
             {
-                ViewScanFile(PageNumber);
+                ViewScanFile(Math.Min(PageNumber, NumberOfPages));
             }
             else
             {
@@ -345,8 +359,9 @@ namespace PelmeVex.TabletForms
             print.PrintType = PrintType.BCCopy;
             print.TmpFiles = files;
             print.UploadFiles = files;
-            // Modal. Print stays disabled until PrinterSet_OnComplete runs.
+            // Modal. Print is usable again once the print window closes, printed or not.
             print.ShowDialog();
+            btnPrint.Enabled = true;
         }
 
         /// <summary>

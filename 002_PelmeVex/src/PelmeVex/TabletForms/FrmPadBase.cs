@@ -1,4 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using PelmeVex.Language.People;
 using SkinEx.Controls;
@@ -52,6 +57,33 @@ namespace PelmeVex.TabletForms
         {
             BackgroundImage = SkinEx.ResourceHelper.Img("PadBackground");
             BackgroundImageLayout = ImageLayout.Stretch;
+        }
+
+        /// <summary>
+        /// 把图片框的照片向右旋转 90 度：框中显示的和保存的照片文件
+        /// </summary>
+        /// <remarks>Each is turned as a 32-bit copy: libgdiplus crashes turning a 24-bit photo whose rows are padded.</remarks>
+        protected void RotateRight90(PictureBox picture)
+        {
+            var shown = new Bitmap(picture.Image);
+            shown.RotateFlip(RotateFlipType.Rotate90FlipNone);
+            picture.Image = shown;
+            using (var file = Image.FromStream(new MemoryStream(File.ReadAllBytes(picture.ImageLocation))))
+            using (var photo = new Bitmap(file))
+            {
+                photo.RotateFlip(RotateFlipType.Rotate90FlipNone);
+                photo.Save(picture.ImageLocation, ImageFormat.Jpeg);
+            }
+        }
+
+        /// <summary>
+        /// 打印：打开打印窗口，显示图片框中拍的照片，在那里打印（一张一页），打印后调用 onComplete
+        /// </summary>
+        protected void PrintPhotos(string title, Action onComplete, params PictureBox[] pictures)
+        {
+            string[] photos = pictures.Select(p => p.ImageLocation).Where(File.Exists).ToArray();
+            using (var print = new PictureZoomFrm { Title = title, OnComplete = onComplete, PrintType = PrintType.HRPhoto, TmpFiles = photos, UploadFiles = photos })
+                print.ShowDialog();
         }
 
         /// <summary>

@@ -236,6 +236,7 @@ namespace PelmeVex.TabletForms
         private void btnPrint_Click(object sender, EventArgs e)
         {
             Log.Helper.LogHelper.InputOperateLog("点击HRCardFrm中的打印按钮");
+            PrintPhotos(lblTitle.Text, PrinterSet_OnComplete, pic1, pic2, pic3, pic4);
         }
 
         private void PrinterSet_OnComplete()
@@ -246,6 +247,7 @@ namespace PelmeVex.TabletForms
         private void pic1Right90_Click(object sender, EventArgs e)
         {
             Log.Helper.LogHelper.InputOperateLog(string.Format("{0}中悬浮证件照片的功能按钮：{1}", this.Name, pic1Right90.AccessibleName));
+            RotateRight90(pic1);
         }
 
         private void UpdateImg(string picFilePath)
@@ -265,16 +267,19 @@ namespace PelmeVex.TabletForms
         private void pic2Right90_Click(object sender, EventArgs e)
         {
             Log.Helper.LogHelper.InputOperateLog(string.Format("{0}中悬浮证件照片的功能按钮：{1}", this.Name, pic2Right90.AccessibleName));
+            RotateRight90(pic2);
         }
 
         private void pictureBoxEx3_Click(object sender, EventArgs e)
         {
             Log.Helper.LogHelper.InputOperateLog(string.Format("{0}中悬浮证件照片的功能按钮：{1}", this.Name, pic3Right90.AccessibleName));
+            RotateRight90(pic3);
         }
 
         private void pictureBoxEx5_Click(object sender, EventArgs e)
         {
             Log.Helper.LogHelper.InputOperateLog(string.Format("{0}中悬浮证件照片的功能按钮：{1}", this.Name, pic4Right90.AccessibleName));
+            RotateRight90(pic4);
         }
 
         private void HRCardFrm_FormClosing(object sender, FormClosingEventArgs e)

@@ -261,6 +261,7 @@ namespace PelmeVex.TabletForms
         private void btnPrint_Click(object sender, EventArgs e)
         {
             Log.Helper.LogHelper.InputOperateLog("点击HRScanFrm中的打印按钮");
+            PrintPhotos(lblTitle.Text, PrinterSet_OnComplete, pic1);
         }
 
         private void PrinterSet_OnComplete()
@@ -271,6 +272,7 @@ namespace PelmeVex.TabletForms
         private void picRight90_Click(object sender, EventArgs e)
         {
             Log.Helper.LogHelper.InputOperateLog(string.Format("{0}中悬浮证件照片的功能按钮：{1}", this.Name, picRight90.AccessibleName));
+            RotateRight90(pic1);
         }
 
         private void UpdateImg(string picFilePath)

@@ -4,11 +4,12 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using PdfPrintingNet;
+using PdfSharp.Drawing;
 
 namespace PelmeVex.TabletForms
 {
     /// <summary>
-    /// 打印确认：显示要打印的各页（TmpFiles），点“打印”把 UploadFiles 合成一个任务在设置的打印机上打印，
+    /// 打印确认：显示要打印的各页（TmpFiles），点“打印”把 UploadFiles 合成一个任务在设置的打印机上打印（图片文件一张一页），
     /// 打印后关闭并调用 OnComplete；点“返回”只关闭
     /// </summary>
     public class PictureZoomFrm : Form
@@ -49,12 +50,12 @@ namespace PelmeVex.TabletForms
         public PrintType PrintType { get; set; }
 
         /// <summary>
-        /// 显示的各页（PDF）
+        /// 显示的各页（PDF 或图片）
         /// </summary>
         public string[] TmpFiles { get; set; }
 
         /// <summary>
-        /// 打印的各页（PDF）
+        /// 打印的各页（PDF 或图片）
         /// </summary>
         public string[] UploadFiles { get; set; }
 
@@ -65,12 +66,33 @@ namespace PelmeVex.TabletForms
             foreach (string file in TmpFiles)
             {
                 var picture = new PictureBox { Size = new Size(240, 330), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
-                using (var pdf = PdfiumPrinter.PdfDocument.Load(file))
+                using (var pdf = PdfiumPrinter.PdfDocument.Load(AsPdf(file)))
                 {
                     picture.Image = pdf.Render(0, picture.Width, picture.Height, 0, false);
                 }
                 pnlPages.Controls.Add(picture);
             }
+        }
+
+        /// <summary>
+        /// PDF 原样返回；图片做成临时目录中同名的一页 PDF，页面为图片大小
+        /// </summary>
+        private static string AsPdf(string file)
+        {
+            if (Path.GetExtension(file).ToLower() == ".pdf")
+                return file;
+            string pdfFile = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(file) + ".pdf");
+            using (var document = new PdfSharp.Pdf.PdfDocument())
+            using (var image = XImage.FromFile(file))
+            {
+                var page = document.AddPage();
+                page.Width = XUnit.FromPoint(image.PointWidth);
+                page.Height = XUnit.FromPoint(image.PointHeight);
+                using (var gfx = XGraphics.FromPdfPage(page))
+                    gfx.DrawImage(image, 0, 0, image.PointWidth, image.PointHeight);
+                document.Save(pdfFile);
+            }
+            return pdfFile;
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
@@ -80,7 +102,7 @@ namespace PelmeVex.TabletForms
                 var print = new PdfPrint();
                 foreach (string file in UploadFiles)
                 {
-                    print.AppendPdfPath(file);
+                    print.AppendPdfPath(AsPdf(file));
                 }
                 string printFile = Path.Combine(Path.GetTempPath(), PrintType + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".pdf");
                 print.Print(printFile, ConfigurationManager.AppSettings["PrinterName"], 1);
