@@ -58,16 +58,7 @@ namespace PelmeVex.Tests
             Assert.True(Preview(form).R > 200 && Preview(form).B < 80);
 
             // Leaving the print window with 返回 leaves 打印 usable.
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Form zoom = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "PictureZoomFrm");
-                if (zoom == null)
-                    return;
-                timer.Stop();
-                Find<Button>(zoom, "btnBack").PerformClick();
-            };
-            timer.Start();
+            InThePrintWindow(zoom => Find<Button>(zoom, "btnBack").PerformClick());
             Find<Button>(form, "btnPrint").PerformClick();
             Assert.True(Find<Button>(form, "btnPrint").Enabled);
             form.Close();
@@ -81,17 +72,11 @@ namespace PelmeVex.Tests
             var form = OpenWithPagesOnTheGlass(Color.Red, Color.Blue);
             Find<Button>(form, "btnScan").PerformClick();
 
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            InThePrintWindow(zoom =>
             {
-                Form zoom = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "PictureZoomFrm");
-                if (zoom == null)
-                    return;
-                timer.Stop();
                 Answer("提示", DialogResult.Yes);
                 Find<Button>(zoom, "btnPrint").PerformClick();
-            };
-            timer.Start();
+            });
             Find<Button>(form, "btnPrint").PerformClick();
             Assert.Empty(Find<ListBoxEx>(form, "lbFiles").Items);
             Assert.True(Find<Button>(form, "btnScan").Enabled);

@@ -28,23 +28,34 @@ namespace PelmeVex.Tests
             Assert.True(condition());
         }
 
-        // Answers the next modal dialog whose title is given (SkinEx.Msg or MessageBox) from a timer.
+        // Runs act on the next open form that fits, from a timer (the test meanwhile waits in a modal loop).
+        internal static void WhenOpen(Func<Form, bool> fits, Action<Form> act)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(fits);
+                if (form == null)
+                    return;
+                timer.Stop();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        // Answers the next modal dialog whose title is given (SkinEx.Msg or MessageBox) and hands on its text.
         internal static string[] Answer(string title, DialogResult result)
         {
             var text = new string[1];
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            WhenOpen(f => f.Text == title && f.Modal, dialog =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title && f.Modal);
-                if (dialog == null)
-                    return;
-                timer.Stop();
                 text[0] = string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text));
                 dialog.DialogResult = result;
-            };
-            timer.Start();
+            });
             return text;
         }
+
+        internal static void InThePrintWindow(Action<Form> act) => WhenOpen(f => f.Name == "PictureZoomFrm", act);
 
         private static readonly string PdfOut = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
@@ -81,17 +92,11 @@ namespace PelmeVex.Tests
 
             // 打印 opens the print window; 打印 there prints both photos, one a page.
             DateTime start = DateTime.Now.AddSeconds(-1);
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            InThePrintWindow(zoom =>
             {
-                Form zoom = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "PictureZoomFrm");
-                if (zoom == null)
-                    return;
-                timer.Stop();
                 Answer("提示", DialogResult.OK); // 打印完成
                 Find<Button>(zoom, "btnPrint").PerformClick();
-            };
-            timer.Start();
+            });
             Find<Button>(form, "btnPrint").PerformClick();
             WaitFor(() => Printed(start, 2), 60);
             form.Close();
