@@ -65,9 +65,11 @@ namespace PelmeVex.TabletForms
         /// <remarks>Each is turned as a 32-bit copy: libgdiplus crashes turning a 24-bit photo whose rows are padded.</remarks>
         protected void RotateRight90(PictureBox picture)
         {
-            var shown = new Bitmap(picture.Image);
+            Image old = picture.Image;
+            var shown = new Bitmap(old);
             shown.RotateFlip(RotateFlipType.Rotate90FlipNone);
             picture.Image = shown;
+            old.Dispose(); // an image read with Image.FromFile holds its file until disposed
             using (var file = Image.FromStream(new MemoryStream(File.ReadAllBytes(picture.ImageLocation))))
             using (var photo = new Bitmap(file))
             {
