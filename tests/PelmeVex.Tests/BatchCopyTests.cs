@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using PdfSharp.Pdf.IO;
@@ -124,7 +123,7 @@ namespace PelmeVex.Tests
             Assert.False(Find<PictureBox>(form, "picLoading").Visible);
             Assert.True(Find<Button>(form, "btnScan").Enabled);
 
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Label>(form, "lblBack"), new object[] { EventArgs.Empty });
+            Click(Find<Label>(form, "lblBack"));
             WaitFor(() => form.IsDisposed);
         }
     }

@@ -82,6 +82,7 @@ namespace PelmeVex.Tests
             File.WriteAllText(Pay(form) + ".state", "2"); // the payment
             WaitFor(() => Printed(start, 2), 60);
             Assert.Equal(1, form._printResultDTO.PrintNum);
+            Assert.NotNull(form._printResultDTO.PrintJobId);
             Assert.False(Find<Panel>(form, "plQR").Visible);
             Assert.False(Polling(form));
             Assert.Equal("Black", LastJobOption("ColorModel"));
@@ -114,7 +115,7 @@ namespace PelmeVex.Tests
             WaitFor(() => !Polling(form), 15);
             Assert.Equal("3", File.ReadAllText(Path.ChangeExtension(order, ".state")));
             Assert.Null(form._printResultDTO.PrintJobId);
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<PictureBox>(form, "pictureBoxEx3"), new object[] { EventArgs.Empty }); // cancel
+            Click(Find<PictureBox>(form, "pictureBoxEx3")); // cancel
             WaitFor(() => !Find<Panel>(form, "plQR").Visible);
             form.Close();
         }

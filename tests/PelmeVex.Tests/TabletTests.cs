@@ -16,6 +16,9 @@ namespace PelmeVex.Tests
     {
         internal static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
+        // A click on a control that isn't a button (a label, a picture).
+        internal static void Click(Control control) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+
         // Pumps the UI thread until the condition holds (the capture runs on a task and invokes back).
         internal static void WaitFor(Func<bool> condition, int seconds = 20)
         {
@@ -120,7 +123,7 @@ namespace PelmeVex.Tests
             Assert.Equal(new Size(1205, 1620), pic.Image.Size);
 
             // The rotate button turns the photo to the right, in the box and in its file.
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Control>(form, "picRight90"), new object[] { EventArgs.Empty });
+            Click(Find<Control>(form, "picRight90"));
             Assert.Equal(new Size(1620, 1205), pic.Image.Size);
             using (var photo = Image.FromFile(pic.ImageLocation))
                 Assert.Equal(new Size(1620, 1205), photo.Size);
