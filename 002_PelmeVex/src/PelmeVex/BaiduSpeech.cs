@@ -158,10 +158,10 @@ namespace PelmeVex
                                 if (str5.Length - 1 >= 0)
                                 {
                                     // Only one 零 is read for a run of zeros, and none straight
-                                    // after a 万 or 亿 unit.
+                                    // after a 万 or 亿 unit whose own digit is zero.
                                     if (str5.Substring(str5.Length - 1, 1) != "零")//当"零"上面有值且"零"不为str5的第一位时，添加"零"
                                     {
-                                        if (str5.Substring(str5.Length - 1, 1) != "万" && str5.Substring(str5.Length - 1, 1) != "亿")
+                                        if ((str5.Substring(str5.Length - 1, 1) != "万" && str5.Substring(str5.Length - 1, 1) != "亿") || str4.Substring(i - 1, 1) != "0")
                                         {
                                             // The last digit is the fen place, and a zero there is
                                             // never read.
@@ -177,8 +177,7 @@ namespace PelmeVex
                                                 {
                                                     // When the next digit is also zero, one 零 is read if
                                                     // any later digit is nonzero. If all later digits
-                                                    // are zero, only a zero in the 角 place still adds
-                                                    // one.
+                                                    // are zero, none is read.
                                                     var nextHavePoint = str4.Substring(i + 1);
                                                     int all = 0;
                                                     foreach (var item in nextHavePoint)//循环读取后几位 如果全部为0则不读
@@ -196,7 +195,7 @@ namespace PelmeVex
                                                     {
                                                         if (ch2 == "角" || ch2 == "分")
                                                         {
-                                                            str5 = str5 + "零";
+                                                            str5 = str5;
                                                         }
                                                     }
                                                 }
@@ -299,18 +298,18 @@ namespace PelmeVex
                             str5 = str5;
                         }
                     }
-                    if (i == j - 11 || i == j - 3)
-                    {   //如果该位是"亿"或"元"
-                        str5 = str5 + str2.Substring(i, 1);     //将该位的相应汉字表示加入到人民币大写金额中
-                    }
-                    else if (temp == 0)
-                    {          //值为零
-                        str5 = str5 + str2.Substring(i, 1);
-                    }
                     if (ch1 != "0")
                     {//该位的值不为零
                         str5 = str5 + str1.Substring(ic, 1);    //将该位的相应大写读法加入到人民币大写金额中
                         temp = 1;
+                    }
+                    if (i == j - 11 || i == j - 3)
+                    {   //如果该位是"亿"或"元"
+                        str5 = str5 + str2.Substring(i, 1);     //将该位的相应汉字表示加入到人民币大写金额中
+                    }
+                    else if (temp == 0 || ch1 != "0")
+                    {          //该位不为零，或temp为零
+                        str5 = str5 + str2.Substring(i, 1);
                     }
                     nzero = 0;
                 }
