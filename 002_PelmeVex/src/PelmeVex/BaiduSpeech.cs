@@ -176,9 +176,9 @@ namespace PelmeVex
                                                 else//如果为0 判断后面几位是否为0
                                                 {
                                                     // When the next digit is also zero, one 零 is read if
-                                                    // any later digit is nonzero. If all later digits
-                                                    // are zero, none is read.
-                                                    var nextHavePoint = str4.Substring(i + 1);
+                                                    // any later digit up to the 元 place is nonzero; 角
+                                                    // and 分 digits do not count, so no 零 comes before 元.
+                                                    var nextHavePoint = str4.Substring(i + 1, Math.Max(j - 3 - i, 0));
                                                     int all = 0;
                                                     foreach (var item in nextHavePoint)//循环读取后几位 如果全部为0则不读
                                                     {
