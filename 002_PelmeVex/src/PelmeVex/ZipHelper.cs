@@ -46,23 +46,25 @@ namespace PelmeVex
             {
                 File.Delete(strZipPath);
             }
-            ZipOutputStream zipoutputstream = new ZipOutputStream(File.Create(strZipPath));
-            if (!string.IsNullOrEmpty(fileName))
+            using (ZipOutputStream zipoutputstream = new ZipOutputStream(File.Create(strZipPath)))
             {
-                zipoutputstream.SetComment(fileName);
+                if (!string.IsNullOrEmpty(fileName))
+                {
+                    zipoutputstream.SetComment(fileName);
+                }
+                if (IsEncrypt)
+                {
+                    //这儿引用的常量值字符串可以改变.
+                    zipoutputstream.Password = ConfigHelper.GetKey("key");
+                }
+                zipoutputstream.SetLevel(9);
+                //用于获取上级目录的相对路径信息
+                string parentPath = Path.GetFullPath(DirectoryToZip + @"\..");
+                //递归体数
+                ZipSetp(DirectoryToZip, zipoutputstream, parentPath);
+                zipoutputstream.Finish();
+                zipoutputstream.Close();
             }
-            if (IsEncrypt)
-            {
-                //这儿引用的常量值字符串可以改变.
-                zipoutputstream.Password = ConfigHelper.GetKey("key");
-            }
-            zipoutputstream.SetLevel(9);
-            //用于获取上级目录的相对路径信息
-            string parentPath = Path.GetFullPath(DirectoryToZip + @"\..");
-            //递归体数
-            ZipSetp(DirectoryToZip, zipoutputstream, parentPath);
-            zipoutputstream.Finish();
-            zipoutputstream.Close();
         }
         /// <summary>
         /// 递归压缩文件夹
@@ -171,7 +173,7 @@ namespace PelmeVex
 
                     //从文件重新获取                    
                     fi = new DirectoryInfo(desPath);
-                    files = fi.GetFiles(filter, SearchOption.AllDirectories);                   
+                    files = fi.Exists ? fi.GetFiles(filter, SearchOption.AllDirectories) : null;
                     if (files != null && files.Length > 0)
                     {
                         //删除移动到TargetPath中的文件
