@@ -154,7 +154,7 @@ namespace PelmeVex
         /// 获取磁盘剩余空间信息
         /// </summary>
         /// <param name="driveName">磁盘名</param>
-        /// <returns></returns>
+        /// <returns>剩余空间（KB）</returns>
         public static long GetDriveTotalFreeSpace(string driveName)
         {
             try
@@ -164,7 +164,7 @@ namespace PelmeVex
                 // A drive that is not ready, or any exception, yields 0.
                 if (F == true)
                 {
-                    long result = (long)(drive.TotalFreeSpace / byte.MaxValue);
+                    long result = (long)(drive.TotalFreeSpace / 1024);
                     return result;
                 }
                 else
