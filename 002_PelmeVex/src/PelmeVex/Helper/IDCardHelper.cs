@@ -88,7 +88,7 @@ namespace PelmeVex.Helper
                     AddFontResource(fontFilePath);
                 });
                 t.Start();
-                return true;
+                return File.Exists(fontFilePath);
             }
             catch (Exception ex)
             {
@@ -186,6 +186,9 @@ namespace PelmeVex.Helper
                                 passwordPointer);
                         isSetApp = true;
                     }
+                    Marshal.FreeCoTaskMem(appKeyPointer);
+                    Marshal.FreeCoTaskMem(appSecretPointer);
+                    Marshal.FreeCoTaskMem(passwordPointer);
 
                     //停止搜卡以便读卡
                     iRet = Read_Content(5);  //停止搜卡
