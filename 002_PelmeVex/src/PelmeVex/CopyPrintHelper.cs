@@ -73,12 +73,11 @@ namespace PelmeVex
             try
             {
                 // FileShare.None fails with IOException if another process has the file open, and
-                // that ends in a null result.
+                // that ends in a null result. The bitmap is disposed before its stream, since an
+                // image loaded with FromStream needs its stream kept open.
                 using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.None))
+                using (System.Drawing.Bitmap map = (System.Drawing.Bitmap)System.Drawing.Image.FromStream(fs))
                 {
-                    // The bitmap is used only inside the using block, since an image loaded with
-                    // FromStream needs its stream kept open.
-                    System.Drawing.Bitmap map = (System.Drawing.Bitmap)System.Drawing.Image.FromStream(fs);
                     BitmapFilter bitmapFilter = new BitmapFilter(map);
                     var rects = bitmapFilter.FindObjects(50);
 
