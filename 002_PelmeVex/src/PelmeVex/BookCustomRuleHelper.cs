@@ -23,9 +23,8 @@ namespace PelmeVex
         /// <returns></returns>
         public static string GetPrinterPageKindInfoByDV(BookCustomRuleInfo book, byte[] driverData)
         {
-            // PageKindKV is text made of "key,value;" pairs, and its keys use the hex form
-            // produced by ReadString.
-            var textKV = SplitPageKindKV(book.PageKindKV);
+            // PageKindKV already maps keys, in the hex form produced by ReadString, to page kinds.
+            var textKV = book.PageKindKV;
             // Two bytes at the offset become lowercase hex; for example, 0x0A 0x1F gives "0a1f".
             // Keys in config must use the same form, because the dictionary match is
             // case-sensitive.
