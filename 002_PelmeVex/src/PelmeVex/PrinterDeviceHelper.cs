@@ -182,7 +182,7 @@ namespace PelmeVex
             foreach (var kv in kvArray)
             {
                 if (string.IsNullOrWhiteSpace(kv))
-                    break;
+                    continue;
 
                 string[] value = kv.Split(':');
                 dictNupKV.Add(value[0], int.Parse(value[1]));
