@@ -25,6 +25,7 @@ namespace PelmeVex
         /// </summary>
         internal Dictionary<string, string> HDocRuleKV;//扫描水平文档双面反转规则
         internal Dictionary<string, string> VDocRuleKV;//扫描垂直文档双面反转规则
+        internal string PageKind;//纸张类型双面反转规则，形如 "kind,a,b;kind,a,b"
 
         /// <summary>
         /// 打印机名称
