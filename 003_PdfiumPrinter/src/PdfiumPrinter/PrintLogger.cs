@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using System.Linq;
+using System.Runtime.CompilerServices;
 
 namespace PdfiumPrinter
 {
@@ -48,6 +49,7 @@ namespace PdfiumPrinter
         /// <param name="strList">The string list.</param>
         /// <category>打印</category>
         /// <status>4</status>
+        [MethodImpl(MethodImplOptions.Synchronized)] // one writer at a time in this process
         public static void Info(params object[] strList)
         {
             // A call with no arguments writes nothing and creates no file.
@@ -67,9 +69,9 @@ namespace PdfiumPrinter
                 }
                 using (FileStream objFileStream = new FileStream(strPath, FileMode.Append))
                 {
-                    // The lock is on a stream made in this call, so it never blocks another
-                    // caller; two processes writing at once can make the open fail, and that entry
-                    // is then dropped.
+                    // Callers in this process write one at a time (the method is synchronized);
+                    // two processes writing at once can make the open fail, and that entry is then
+                    // dropped.
                     lock (objFileStream)
                     {
                         StreamWriter objStreamWriter = new StreamWriter(objFileStream);
@@ -97,6 +99,7 @@ namespace PdfiumPrinter
         /// <param name="strList">The string list.</param>
         /// <category>打印</category>
         /// <status>4</status>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Error(params object[] strList)
         {
             if (strList.Count() == 0) { return; }
@@ -144,9 +147,9 @@ namespace PdfiumPrinter
             try
             {
                 string path = "";
-                // logType is put in front of the Info file name, so an empty logType reads today's
-                // Info file; a missing file or a read failure gives an empty string.
-                path = Path.Combine(strDicPath, logType + string.Format(@"Info [{0:yyyy_MM_dd}]", DateTime.Now) + ".log");
+                // logType names the file (Info, Error or AlertLog) whose today's entries are read;
+                // a missing file or a read failure gives an empty string.
+                path = Path.Combine(strDicPath, logType + string.Format(@" [{0:yyyy_MM_dd}]", DateTime.Now) + ".log");
                 if (File.Exists(path))
                 {
                     using (StreamReader srReader = new StreamReader(path, Encoding.UTF8))
@@ -179,6 +182,7 @@ namespace PdfiumPrinter
         /// <param name="strList">The string list.</param>
         /// <category>打印</category>
         /// <status>0</status>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Alert(params object[] strList)
         {
             if (strList.Count() == 0) { return; }

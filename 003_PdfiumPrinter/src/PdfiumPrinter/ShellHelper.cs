@@ -32,6 +32,8 @@ namespace PdfiumPrinter
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.CreateNoWindow = true;
                     p.Start();
+                    // stderr is read and dropped beside stdout, so a full error pipe can't stop the shell.
+                    p.BeginErrorReadLine();
                     p.StandardInput.WriteLine(cmd + "&exit");
                     p.StandardInput.AutoFlush = true;
                     // This read blocks until the shell closes its output, so the timeout below
@@ -78,19 +80,19 @@ namespace PdfiumPrinter
                     p.StartInfo.RedirectStandardError = true;
                     p.StartInfo.CreateNoWindow = true;
                     // Error and output lines both go into one string, joined with no line breaks,
-                    // and empty lines are skipped.
+                    // and empty lines are skipped; the two event threads append one at a time.
                     p.ErrorDataReceived += (sender, e) =>
                       {
                           if (!string.IsNullOrEmpty(e.Data))
                           {
-                              result += e.Data;
+                              lock (p) result += e.Data;
                           }
                       };
                     p.OutputDataReceived += (sender, e) =>
                       {
                           if (!string.IsNullOrEmpty(e.Data))
                           {
-                              result += e.Data;
+                              lock (p) result += e.Data;
                           }
                       };
                     p.Start();
@@ -102,7 +104,8 @@ namespace PdfiumPrinter
                     p.BeginOutputReadLine();
                     if (milliseconds > 0)
                     {
-                        p.WaitForExit(milliseconds);
+                        // A shell still running at the timeout is ended.
+                        if (!p.WaitForExit(milliseconds)) p.Kill();
                     }
                     else
                     {
