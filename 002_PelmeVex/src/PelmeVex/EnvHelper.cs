@@ -103,7 +103,7 @@ namespace PelmeVex
             //需要类添加引用 using System.Diagnostics;
             System.Diagnostics.StackTrace ss = new System.Diagnostics.StackTrace(true);
             //获取堆栈帧，其false参数表示需不需要文件信息，比如源文件路径，行信息，列信息 
-            System.Diagnostics.StackFrame sf = ss.GetFrame(0);
+            System.Diagnostics.StackFrame sf = ss.GetFrame(1);
             //获取stackFrame,参数表示堆栈第几层，0表示本过程，即当前过程，1表示调用本过程的上层过程
             return sf.GetMethod().Name;
             //获取Frame中的method，即函数信息，你还可以调用GetFileName()等方法获取文件信息。
@@ -133,6 +133,9 @@ namespace PelmeVex
             process.StandardInput.WriteLine(cmdStr);
             process.StandardInput.AutoFlush = true;
             process.StandardInput.WriteLine("exit");
+            //读完输出再等待，满了的管道不会让命令停住
+            process.StandardError.ReadToEndAsync();
+            process.StandardOutput.ReadToEnd();
             process.WaitForExit();
             //关闭Shell的输入输出流
             process.StandardInput.Close();
@@ -196,6 +199,7 @@ namespace PelmeVex
             {
                 registry.SetValue("ProxyEnable", 0);
             }
+            registry.Close();
         }
 
         /// <summary>

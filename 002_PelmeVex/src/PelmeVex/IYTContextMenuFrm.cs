@@ -106,6 +106,7 @@ namespace PelmeVex
             PHYSICALWIDTH = 110,
             SCALINGFACTORX = 114,
             DESKTOPVERTRES = 117,
+            DESKTOPHORZRES = 118,
         }
         #endregion 成员
 
@@ -226,7 +227,9 @@ namespace PelmeVex
             System.Drawing.Graphics currentGraphics = System.Drawing.Graphics.FromHwnd(IntPtr.Zero);
             IntPtr desktop = currentGraphics.GetHdc();
 
-            int desktopWidth = GetDeviceCaps(desktop, (int)DeviceCap.PHYSICALWIDTH);
+            int desktopWidth = GetDeviceCaps(desktop, (int)DeviceCap.DESKTOPHORZRES);
+            currentGraphics.ReleaseHdc(desktop);
+            currentGraphics.Dispose();
             // Gives a whole percentage of the primary screen width: 2400 / 1920 × 100 rounds to
             // 125.
             int screenScalingFactor = (int)Math.Round(desktopWidth / (double)Screen.PrimaryScreen.Bounds.Width * 100);

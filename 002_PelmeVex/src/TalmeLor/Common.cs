@@ -934,9 +934,8 @@ namespace TalmeLor
             }
             else
             {
-                // Every other file plays on a task through the single shared mp3 player.
-                // Overlapping calls reassign FileName on that same instance. Any exception in this
-                // branch is swallowed without logging.
+                // Every other file plays on a task through the single shared mp3 player, one call
+                // at a time. Any exception in this branch is swallowed without logging.
                 Task.Factory.StartNew(() =>
                 {
                     try
@@ -947,18 +946,21 @@ namespace TalmeLor
                             // long before playback.
                             Thread.Sleep(delay);
                         }
-                        mp3.FilePath = filePath;
-                        mp3.Play();
-                        // Prompts containing this text play for 3 seconds and are then stopped.
-                        // All other prompts are closed right after Play returns.
-                        if (info.Contains("请到自助"))
+                        lock (mp3)
                         {
-                            Thread.Sleep(3000);
-                            mp3.Stop();
-                        }
-                        else
-                        {
-                            mp3.Stop();
+                            mp3.FilePath = filePath;
+                            mp3.Play();
+                            // Prompts containing this text play for 3 seconds and are then stopped.
+                            // All other prompts are closed right after Play returns.
+                            if (info.Contains("请到自助"))
+                            {
+                                Thread.Sleep(3000);
+                                mp3.Stop();
+                            }
+                            else
+                            {
+                                mp3.Stop();
+                            }
                         }
                     }
                     catch (Exception e) { }
