@@ -93,7 +93,7 @@ namespace PelmeVex.Tests
         }
 
         [Fact]
-        public void PrintPasswordCancelClosesWithCancelAndWithoutAPasswordItOpensOnTheQRCode()
+        public void PrintPasswordCancelClosesWithCancelAndWithoutAPasswordItOpensOnTheQRCodeUntilTheManagerLogsIn()
         {
             Common.PrintPassword = "p1";
             Form form = Program.CreateForm(new[] { "InputPwdPrint" });
@@ -102,8 +102,9 @@ namespace PelmeVex.Tests
             Common.PrintPassword = "";
             form = Program.CreateForm(new[] { "InputPwdPrint" });
             bool qrShown = false;
-            ShowDialog(form, Do(() => qrShown = Find(form, "panelQR").Visible && ((PictureBox)Find(form, "picQRCode")).Image != null));
+            DialogResult result = ShowDialog(form, Do(() => { qrShown = Find(form, "panelQR").Visible && ((PictureBox)Find(form, "picQRCode")).Image != null; Common.StoreManagerLogin(); }));
             Assert.True(qrShown);
+            Assert.Equal(DialogResult.OK, result);
         }
 
         [Fact]
@@ -122,6 +123,24 @@ namespace PelmeVex.Tests
             string mail = Directory.GetFiles(Path.Combine(ServerData, "outbox")).Select(File.ReadAllText).Single(m => m.Contains(mark));
             Assert.Contains("To: " + Common.MailAddress, mail);
             Assert.Contains("Subject: PelmeVex反馈", mail);
+        }
+
+        [Fact]
+        public void FeedbackWithoutALogIsStillMailedAndAFailedMailIsReported()
+        {
+            File.Delete(Common.FileLogPath);
+            string mark = Guid.NewGuid().ToString();
+            Form form = Program.CreateForm(new[] { "FeedbackFrm" });
+            string said = null, failed = null;
+            ShowDialog(form,
+                Do(() => { Find(form, "tbSoft").Text = "PelmeVex"; Find(form, "tbDocument").Text = mark + ".pdf"; Click(form, "btnSubmit"); }),
+                AnswerMsg(text => said = text),
+                Do(() => { Common.YintServerURL = "http://127.0.0.1:1/"; Click(form, "btnSubmit"); }),
+                AnswerMsg(text => failed = text));
+            Common.YintServerURL = null;
+            Assert.Equal("反馈提交成功，谢谢您的反馈", said);
+            Assert.Contains(Directory.GetFiles(Path.Combine(ServerData, "outbox")), f => File.ReadAllText(f).Contains(mark));
+            Assert.Equal("反馈提交失败：通知环节出错啦~", failed);
         }
 
         [Fact]
@@ -176,10 +195,12 @@ namespace PelmeVex.Tests
                 colour.Value = 3;
                 Assert.Equal(208 * 0.5m + 3 * 2m, price());
                 colour.Value = 0;
-                Assert.Equal(210 * 0.5m, price());
+                Assert.Equal(208 * 0.5m, price());
+                black.Value = 200;
+                Assert.Equal(200 * 0.5m, price());
                 black.Value = 0;
                 colour.Value = 1;
-                Assert.Equal(210 * 2m, price());
+                Assert.Equal(1 * 2m, price());
             }
         }
 
@@ -187,6 +208,7 @@ namespace PelmeVex.Tests
         public void CornerNoticeSizesToItsTextSlidesUpAtTheBottomRightAndLeavesAfterTheTimeOut()
         {
             Config.PrintConfig.TipsTimeOut = 1;
+            Control.CheckForIllegalCrossThreadCalls = true; // the notice slides from a task
             var form = (FrmLowerRightCorner)Program.CreateForm(new[] { "FrmLowerRightCorner", "提示", "您的文件已打印完成，请到自助打印机取件" });
             form.Show();
             Control label = Find(form, "lblContent");
@@ -204,6 +226,7 @@ namespace PelmeVex.Tests
                 System.Threading.Thread.Sleep(10);
             }
             // It rises 2 px a step until its bottom meets the work-area bottom.
+            Control.CheckForIllegalCrossThreadCalls = false;
             Assert.InRange(top, Screen.PrimaryScreen.WorkingArea.Bottom - form.Height - 1, Screen.PrimaryScreen.WorkingArea.Bottom - form.Height);
             Assert.False(form.Visible);
         }

@@ -132,11 +132,11 @@ namespace PelmeVex
             }
             else if (this.numCaiSe.Value > 0)
             {
-                return cPrice * totalPages; // 全彩
+                return cPrice * this.numCaiSe.Value; // 全彩
             }
             else
             {
-                return aPrice * totalPages; // 全黑白 
+                return aPrice * this.numHeiBai.Value; // 全黑白 
             }
         }
     }

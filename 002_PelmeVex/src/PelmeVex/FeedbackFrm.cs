@@ -64,6 +64,10 @@ namespace PelmeVex
                     }
 
                 }
+                else
+                {
+                    contentResponse = "没有日志文件"; // 没有日志也发送反馈
+                }
             }
             catch (Exception ex)
             {
@@ -80,22 +84,29 @@ namespace PelmeVex
                     { "content", $"{content}<br/>详情见附件日志" }
                 };
 
-                using (WebClient client = new WebClient())
+                try
                 {
-                    client.Encoding = Encoding.UTF8;
-                    Uri task_uri = new Uri(Common.YintUrl + "passHandler.ashx?action=toMail");
-                    client.Credentials = CredentialCache.DefaultCredentials;
-                    client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                    client.Encoding = Encoding.UTF8;
-                    Logger.Info("Sending Mail to Admin, with subject: ", task_uri.AbsoluteUri);
-                    var taskData = await client.UploadValuesTaskAsync(
-                        task_uri,
-                        "POST",
-                        collection);
-                    string str = Encoding.UTF8.GetString(taskData);
-                    Logger.Info("Sending Mail Response from Admin, result: ", str);
-                    Console.WriteLine($"ask result:{str}");
-                    this.MailHelper_OnMailSendFinished(Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string>>(str)["r"] == "ok", str);
+                    using (WebClient client = new WebClient())
+                    {
+                        client.Encoding = Encoding.UTF8;
+                        Uri task_uri = new Uri(Common.YintUrl + "passHandler.ashx?action=toMail");
+                        client.Credentials = CredentialCache.DefaultCredentials;
+                        client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
+                        client.Encoding = Encoding.UTF8;
+                        Logger.Info("Sending Mail to Admin, with subject: ", task_uri.AbsoluteUri);
+                        var taskData = await client.UploadValuesTaskAsync(
+                            task_uri,
+                            "POST",
+                            collection);
+                        string str = Encoding.UTF8.GetString(taskData);
+                        Logger.Info("Sending Mail Response from Admin, result: ", str);
+                        Console.WriteLine($"ask result:{str}");
+                        this.MailHelper_OnMailSendFinished(Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string>>(str)["r"] == "ok", str);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    this.MailHelper_OnMailSendFinished(false, ex.Message);
                 }
             }
         }

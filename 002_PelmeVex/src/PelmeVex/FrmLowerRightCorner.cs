@@ -54,6 +54,7 @@ namespace PelmeVex
             // The notice starts just below the work area and rises 2 px every 10 ms, about 200 px
             // a second, until its bottom meets the work-area bottom.
             StartLocation = new Point(startLeft, rect.Bottom);
+            // The task moves and closes the notice through Invoke, on the UI thread.
             System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 var index = 0;
@@ -67,7 +68,7 @@ namespace PelmeVex
                     {
                         break;
                     }
-                    Top = Top - 2;
+                    Invoke(new Action(() => Top = Top - 2));
                     index++;
                     Thread.Sleep(10);
                 }
@@ -80,15 +81,15 @@ namespace PelmeVex
                     while (Visible && Top < rect.Bottom)
                     {
                         // Sliding out pauses while the mouse pointer is over the notice.
-                        var p = PointToClient(Control.MousePosition);
+                        var p = (Point)Invoke(new Func<Point>(() => PointToClient(Control.MousePosition)));
                         if (!ClientRectangle.Contains(p))
                         {
-                            Top = Top + 2;
+                            Invoke(new Action(() => Top = Top + 2));
                             Thread.Sleep(10);
                         }
                     }
 
-                    Close();
+                    Invoke(new Action(Close));
                 }
             });
         }

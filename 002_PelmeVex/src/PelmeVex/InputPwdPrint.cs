@@ -107,6 +107,12 @@ namespace PelmeVex
         private void GenerateStoreLoginQRCode()
         {
             string aAuthStr = this.RequestAshxHandler("toAskStoreAuth");
+            if (string.IsNullOrEmpty(aAuthStr))
+            {
+                // 服务端没有收到认证请求，扫码也登录不了
+                SkinEx.Msg.ShowWarning($"{Common.ShowText("生成打印二维码失败啦")}!");
+                return;
+            }
 
             string content = Common.ConfigTools.AesEncrypt(new
             {
