@@ -39,22 +39,27 @@ namespace PelmeVex.Tests
         private static Color Preview(Form form) => ((Bitmap)Find<PictureBox>(form, "picBox").Image).GetPixel(200, 290);
 
         [Fact]
-        public void ScanningTwoPagesListsTwoPreviewsAndDeletingThePreviewedOneShowsTheOther()
+        public void ScanningFourPagesListsFourPreviewsAndDeletingOnesShowsARemainingOne()
         {
-            var form = OpenWithPagesOnTheGlass(Color.Red, Color.Blue);
+            var form = OpenWithPagesOnTheGlass(Color.Red, Color.Lime, Color.Black, Color.Blue);
             Find<Button>(form, "btnScan").PerformClick();
 
             var items = Find<ListBoxEx>(form, "lbFiles").Items.Cast<DuiScanPictureBox>().ToList();
-            Assert.Equal(2, items.Count);
+            Assert.Equal(4, items.Count);
             Assert.All(items, item => Assert.True(item.Image != null && File.Exists(item.ImageTag)));
-            Assert.NotEqual(items[0].ImageTag, items[1].ImageTag);
+            Assert.Equal(4, items.Select(item => item.ImageTag).Distinct().Count());
             Assert.True(Preview(form).B > 200); // the last page scanned
 
-            items[1].Controls.Cast<Button>().Single().PerformClick();
-            Assert.Same(items[0], Find<ListBoxEx>(form, "lbFiles").Items.Cast<object>().Single());
-            Assert.False(File.Exists(items[1].ImageTag));
-            Assert.True(File.Exists(items[0].ImageTag));
+            items[3].Controls.Cast<Button>().Single().PerformClick();
+            Assert.Equal(items.Take(3), Find<ListBoxEx>(form, "lbFiles").Items.Cast<DuiScanPictureBox>());
+            Assert.False(File.Exists(items[3].ImageTag));
+            Assert.All(items.Take(3), item => Assert.True(File.Exists(item.ImageTag)));
             Assert.True(Preview(form).R > 200 && Preview(form).B < 80);
+
+            // Deleting the previewed red page shows one of the two left, not the deleted one.
+            items[0].Controls.Cast<Button>().Single().PerformClick();
+            Assert.Equal(items.Skip(1).Take(2), Find<ListBoxEx>(form, "lbFiles").Items.Cast<DuiScanPictureBox>());
+            Assert.True(Preview(form).R < 80);
 
             // Leaving the print window with 返回 leaves 打印 usable.
             InThePrintWindow(zoom => Find<Button>(zoom, "btnBack").PerformClick());

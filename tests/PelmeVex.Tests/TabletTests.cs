@@ -83,9 +83,29 @@ namespace PelmeVex.Tests
             form.Show();
             Find<Button>(form, "btnScan1").PerformClick();
             WaitFor(() => Find<Control>(form, "pic1Right90").Visible);
-            Find<Button>(form, "btnScan2").PerformClick();
 
+            // A file where the photo folder should be: the capture fails, 拍照识别失败 shows and pic2 stays empty.
             var pic = Find<PictureBox>(form, "pic2");
+            string folder = Program.config.HRScanImg2File;
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            File.WriteAllText(folder, "");
+            try
+            {
+                Find<Button>(form, "btnScan2").PerformClick();
+                WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.Name == "FrmMessage"));
+            }
+            finally
+            {
+                File.Delete(folder);
+            }
+            var failed = Application.OpenForms.Cast<Form>().Single(f => f.Name == "FrmMessage");
+            Assert.Equal("拍照识别失败", failed.Controls[0].Text);
+            failed.Close();
+            Assert.Null(pic.ImageLocation);
+            Assert.False(Find<Control>(form, "pic2Right90").Visible);
+
+            Find<Button>(form, "btnScan2").PerformClick();
             WaitFor(() => Find<Control>(form, "pic2Right90").Visible);
             Assert.Equal(Program.config.HRScanImg2File, Path.GetDirectoryName(pic.ImageLocation));
             Assert.Matches(@"^B01_张三_S0007_\d{14}\.jpg$", Path.GetFileName(pic.ImageLocation));

@@ -55,8 +55,9 @@ namespace PelmeVex.TabletForms
 
         private void btnScan_Click(object sender, EventArgs e)
         {
-            // Rejects taps while disabled. Once a scan starts, the button stays disabled until
-            // Load runs again or the customer continues after printing.
+            // Rejects taps while disabled. Once a scan brings pages, the button stays disabled until
+            // Load runs again or the customer continues after printing; a failed or empty scan
+            // makes it usable again.
             if (btnScan.Enabled == false)
             {
                 return;
@@ -117,11 +118,9 @@ namespace PelmeVex.TabletForms
                         scanWrapper.GetScanResults(ret =>
                         {
                             X.WriteLog("调用GetScanResults返回信息：" + JsonConvert.SerializeObject(ret), LogType.Info);
-                            // An empty result list adds nothing to the list.
-                            if (ret.Count > 0)
+                            // An empty result list adds nothing to the list and makes Scan usable again.
+                            this.Invoke(new Action(() =>
                             {
-                                this.Invoke(new Action(() =>
-                                {
                                 foreach (var scanResult in ret)
                                 {
                                     string pdfFilePath = scanResult.PdfFilePath;
@@ -129,10 +128,16 @@ namespace PelmeVex.TabletForms
                                 }
 
                                 picLoading.Visible = false;
+                                btnScan.Enabled = ret.Count == 0;
                             }));
-                            }
                         }, msg => {
                             X.WriteLog("调用GetScanResults返回错误：" + JsonConvert.SerializeObject(msg), LogType.Error);
+                            this.Invoke(new Action(() =>
+                            {
+                                picLoading.Visible = false;
+                                btnScan.Enabled = true;
+                                SkinEx.Msg.ShowWarning(msg);
+                            }));
                         });
                     }
                     else
@@ -258,19 +263,12 @@ namespace PelmeVex.TabletForms
         private void ViewScanFile(int pageNumber)
         {
             // Shows the item whose Tag equals pageNumber. With NumberOfPages 3, pageNumber 2
-            // leaves PageNumber 3, and pageNumber 3 wraps it to 1 and resets every Tag to 1.
+            // leaves PageNumber 3, and pageNumber 3 wraps it to 1.
             PageNumber = pageNumber;
 
             if (pageNumber == NumberOfPages)
             {
                 PageNumber = 1;
-                foreach (var item in lbFiles.Items)
-                {
-                    if (item is PelmeVex.Controls.DuiScanPictureBox)
-                    {
-                        ((PelmeVex.Controls.DuiScanPictureBox)item).Tag = 1;
-                    }
-                }
             }
             else
             {

@@ -141,7 +141,11 @@ namespace PelmeVex.TabletForms
             if (scanResult)
                 Log.Helper.LogHelper.OutputDebugLog(string.Format("成功拍照，照片已保存到:{0}", saveDir));
             else
+            {
                 Log.Helper.LogHelper.OutputDebugLog("程序定时器Timer SkinEx.Controls.TimerEx ,执行照片生成方法失败");
+                BeginInvoke(new Action(ScanFail));
+                return;
+            }
 
             // 修改scanImg的显示图片
             ControlInvokeRequired(scanImg, new Action(delegate
@@ -169,6 +173,7 @@ namespace PelmeVex.TabletForms
                 catch (Exception ex)
                 {
                     Log.Helper.LogHelper.OutputDebugLog("给scanImg赋值图片路径出现异常 : " + ex.Message);
+                    ScanFail();
                 }
             }));
         }
@@ -186,7 +191,15 @@ namespace PelmeVex.TabletForms
 
                 Task<int>.Factory.StartNew(() =>
                 {
-                    TakeVideoFrame(saveDir, scanImg);
+                    try
+                    {
+                        TakeVideoFrame(saveDir, scanImg);
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Helper.LogHelper.OutputDebugLog("拍照出现异常：" + ex.Message);
+                        BeginInvoke(new Action(ScanFail));
+                    }
 
                     BeginInvoke(new Action(() =>
                     {

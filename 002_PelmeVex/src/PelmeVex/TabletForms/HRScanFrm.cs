@@ -118,6 +118,7 @@ namespace PelmeVex.TabletForms
                 File.Delete(originalImagePath);
 
             resizeBmp.Save(newFile, ImageFormat.Jpeg);
+            resizeBmp.Dispose();
         }
 
         public bool ControlInvokeRequired(Control c, Action a)
@@ -154,7 +155,11 @@ namespace PelmeVex.TabletForms
             if (scanResult)
                 Log.Helper.LogHelper.OutputDebugLog(string.Format("成功拍照，照片已保存到:{0}", saveDir));
             else
+            {
                 Log.Helper.LogHelper.OutputDebugLog("程序定时器Timer SkinEx.Controls.TimerEx ,执行照片生成方法失败");
+                BeginInvoke(new Action(ScanFail));
+                return;
+            }
 
             // 修改scanImg的显示图片
             ControlInvokeRequired(scanImg, new Action(delegate
@@ -185,6 +190,7 @@ namespace PelmeVex.TabletForms
                 catch (Exception ex)
                 {
                     Log.Helper.LogHelper.OutputDebugLog("给scanImg赋值图片路径出现异常 : " + ex.Message);
+                    ScanFail();
                 }
             }));
         }
@@ -200,7 +206,15 @@ namespace PelmeVex.TabletForms
             {
                 Task<int>.Factory.StartNew(() =>
                 {
-                    TakeVideoFrame(Program.config.HRScanImg1File, scanImg);
+                    try
+                    {
+                        TakeVideoFrame(Program.config.HRScanImg1File, scanImg);
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Helper.LogHelper.OutputDebugLog("拍照出现异常：" + ex.Message);
+                        BeginInvoke(new Action(ScanFail));
+                    }
 
                     BeginInvoke(new Action(() =>
                     {
@@ -277,8 +291,9 @@ namespace PelmeVex.TabletForms
 
         private void UpdateImg(string picFilePath)
         {
-            pic1.Image = Image.FromFile(picFilePath);
+            Image loaded = pic1.Image = Image.FromFile(picFilePath);
             pic1.ImageLocation = picFilePath;
+            loaded.Dispose(); // replaced by the photo ImageLocation loads
             picRight90.Visible = true;
             PicDisplayList = new List<string>();
             PicDisplayList.Add(picFilePath);
