@@ -176,7 +176,9 @@ namespace PelmeVex.TabletForms
             string copyPdfFile = System.IO.Path.Combine(saveDir, Path.GetFileNameWithoutExtension(pdfFilePath), "work.pdf");
             item.ImageTag = copyPdfFile;
             lbFiles.AddCustomItem(item);
-            item.Tag = NumberOfPages = lbFiles.Items.Count;
+            // Tag is the page's copy count, 1 as for the pages there at Load.
+            item.Tag = 1;
+            NumberOfPages = lbFiles.Items.Count;
 
             item.OnDel += Item_OnDel;
             item.OnMouseClick += (sender, s) =>
@@ -241,11 +243,9 @@ namespace PelmeVex.TabletForms
                 // Deletes the page's own folder.
                 Directory.Delete(dir, true);
             }
-            // The remaining items are numbered again and one of them is previewed; once the last item
-            // is gone, the panel is reset instead.
-            NumberOfPages = 0;
-            foreach (PelmeVex.Controls.DuiScanPictureBox item in lbFiles.Items)
-                item.Tag = ++NumberOfPages;
+            // One of the remaining items is previewed; once the last item is gone, the panel is reset
+            // instead.
+            NumberOfPages = lbFiles.Items.Count;
             if (lbFiles.Items.Count > 0)
             {
                 ViewScanFile(Math.Min(PageNumber, NumberOfPages));
@@ -262,13 +262,20 @@ namespace PelmeVex.TabletForms
         /// <param name="pageNumber"></param>
         private void ViewScanFile(int pageNumber)
         {
-            // Shows the item whose Tag equals pageNumber. With NumberOfPages 3, pageNumber 2
-            // leaves PageNumber 3, and pageNumber 3 wraps it to 1.
+            // Shows the pageNumber-th item. With NumberOfPages 3, pageNumber 2 leaves PageNumber 3,
+            // and pageNumber 3 wraps it to 1 and resets every copy count (Tag) to 1.
             PageNumber = pageNumber;
 
             if (pageNumber == NumberOfPages)
             {
                 PageNumber = 1;
+                foreach (var item in lbFiles.Items)
+                {
+                    if (item is PelmeVex.Controls.DuiScanPictureBox)
+                    {
+                        ((PelmeVex.Controls.DuiScanPictureBox)item).Tag = 1;
+                    }
+                }
             }
             else
             {
@@ -278,7 +285,7 @@ namespace PelmeVex.TabletForms
             {
                 if (item is PelmeVex.Controls.DuiScanPictureBox)
                 {
-                    if (((PelmeVex.Controls.DuiScanPictureBox)item).Tag.ToString() == pageNumber.ToString())
+                    if (lbFiles.Items.IndexOf(item) + 1 == pageNumber)
                     {
                         try
                         {
