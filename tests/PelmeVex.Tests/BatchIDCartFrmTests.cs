@@ -72,11 +72,24 @@ namespace PelmeVex.Tests
         [Fact]
         public void TwoPeoplePrintInBlackAndWhiteOnIDCardPaperOncePaidAndASecondOrderPrintsOnlyItsOwnPerson()
         {
-            var form = Open(Zhang, Li, NoPhotos);
+            // A paid order with a person whose card can't be made (no photos) prints nothing and says so.
+            var form = Open(Li, NoPhotos);
+            WaitFor(() => File.Exists(Li.GetExportPdfFilePath()), 60);
+            Assert.False(File.Exists(NoPhotos.GetExportPdfFilePath()));
+            string[] notice = Answer("提示", DialogResult.OK);
+            File.WriteAllText(Pay(form) + ".state", "2");
+            WaitFor(() => notice[0] != null, 60);
+            Assert.Contains("提交订单失败", notice[0]);
+            Assert.Contains(NoPhotos, notice[0]);
+            Assert.Null(form._printResultDTO.PrintJobId);
+            Assert.False(Find<Panel>(form, "plQR").Visible);
+            Assert.False(Polling(form));
+            form.Close();
+
+            form = Open(Zhang, Li);
             Assert.Equal("PDF", Find<ComboBox>(form, "cbPrinterNames").SelectedItem);
             Assert.Contains("张1234(110101********1234)", Find<Label>(form, "lblNames").Text);
             WaitFor(() => File.Exists(Zhang.GetExportPdfFilePath()) && File.Exists(Li.GetExportPdfFilePath()), 60);
-            Assert.False(File.Exists(NoPhotos.GetExportPdfFilePath()));
 
             DateTime start = DateTime.Now.AddSeconds(-1);
             File.WriteAllText(Pay(form) + ".state", "2"); // the payment
@@ -101,23 +114,33 @@ namespace PelmeVex.Tests
         [Fact]
         public void AnUnpaidOrderDoesNotPrintAndStopsPollingOnceTimedOut()
         {
-            var form = Open(Zhang);
-            string order = Pay(form) + ".json";
-            Assert.NotNull(Find<PictureBox>(form, "picQRCode").Image);
-            Find<NumericUpDown>(form, "numCopy").Value = 2;
-            Assert.Equal("10.4元", Find<Label>(form, "lblActualPayPrice").Text); // 5.20 a copy
-            DateTime polled = DateTime.Now.AddSeconds(6); // the screen asks every 5 s
-            WaitFor(() => DateTime.Now > polled);
-            Assert.True(Polling(form));
-            Assert.Null(form._printResultDTO.PrintJobId);
+            bool check = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true; // a control touched off its own thread throws
+            try
+            {
+                var form = Open(Zhang);
+                string order = Pay(form) + ".json";
+                Assert.NotNull(Find<PictureBox>(form, "picQRCode").Image);
+                DateTime polled = DateTime.Now.AddSeconds(6); // the screen asks every 5 s
+                WaitFor(() => DateTime.Now > polled);
+                Assert.True(Polling(form));
+                Assert.Null(form._printResultDTO.PrintJobId);
+                Find<NumericUpDown>(form, "numCopy").Value = 2;
+                Assert.Equal("10.4元", Find<Label>(form, "lblActualPayPrice").Text); // 5.20 a copy
 
-            File.SetLastWriteTime(order, DateTime.Now.AddHours(-1));
-            WaitFor(() => !Polling(form), 15);
-            Assert.Equal("3", File.ReadAllText(Path.ChangeExtension(order, ".state")));
-            Assert.Null(form._printResultDTO.PrintJobId);
-            Click(Find<PictureBox>(form, "pictureBoxEx3")); // cancel
-            WaitFor(() => !Find<Panel>(form, "plQR").Visible);
-            form.Close();
+                File.SetLastWriteTime(order, DateTime.Now.AddHours(-1));
+                WaitFor(() => File.ReadAllText(Path.ChangeExtension(order, ".state")) == "3", 15); // the next poll finds it timed out
+                WaitFor(() => !Polling(form), 3); // and stops
+                Assert.Equal("5.2元", Find<Label>(form, "lblActualPayPrice").Text); // the order's price
+                Assert.Null(form._printResultDTO.PrintJobId);
+                Click(Find<PictureBox>(form, "pictureBoxEx3")); // cancel
+                WaitFor(() => !Find<Panel>(form, "plQR").Visible);
+                form.Close();
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = check;
+            }
         }
 
         [Fact]

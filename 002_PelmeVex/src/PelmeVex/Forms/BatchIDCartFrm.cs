@@ -111,12 +111,13 @@ namespace PelmeVex.Forms
                 }
                 else
                 {
-                    LogHelper.Debug($"生成pdf失败{idCard}");
+                    throw new Exception($"生成pdf失败{idCard}");
                 }
             }
             catch (Exception ex)
             {
                 LogHelper.Debug($"生成pdf失败{idCard} {ex.Message}");
+                throw;
             }
         }
         /// <summary>
@@ -167,6 +168,7 @@ namespace PelmeVex.Forms
                         }
                         catch (Exception ex)
                         {
+                            LogHelper.Debug($"生成pdf失败{UserIDNum} {ex.Message}");
                         }
                     }
                 }
@@ -253,25 +255,38 @@ namespace PelmeVex.Forms
             if (!string.IsNullOrWhiteSpace(resultJson))
             {
                 var queryResultDto = JsonConvert.DeserializeObject<OrderQueryResultDto>(resultJson);
-                lblActualPayPrice.Text = $"{queryResultDto.Actualpayprice}元";
+                this.Invoke(new MethodInvoker(delegate { lblActualPayPrice.Text = $"{queryResultDto.Actualpayprice}元"; }));
                 if (queryResultDto.State == 3) 
                 {
                     // 超时返回
-                    timer1.Stop();
+                    this.Invoke(new MethodInvoker(timer1.Stop));
                     return;
                 }
                 if (queryResultDto.State == 2)
                 {
                     LogHelper.Debug($"订单状态查询 {resultJson} ，开始打印");
                     //开始打印
-                    timer1.Stop();
+                    this.Invoke(new MethodInvoker(timer1.Stop));
                     if (!string.IsNullOrWhiteSpace(queryResultDto.IdCards))
                     {
                         string[] list = queryResultDto.IdCards.Split(',');
 
-                        for (int i = 0; i < list.Length; i++)
+                        try
                         {
-                            MakePdfFile(list[i]);
+                            for (int i = 0; i < list.Length; i++)
+                            {
+                                MakePdfFile(list[i]);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            //有证件没有生成pdf：不打印，告诉用户
+                            this.Invoke(new MethodInvoker(delegate
+                            {
+                                plQR.Visible = false;
+                                MsgBox.Notice("提交订单失败，请退出后重新提交订单或者联系管理员!" + ex.Message, this);
+                            }));
+                            return;
                         }
                     }
                     this.Invoke(new MethodInvoker(delegate
@@ -286,7 +301,8 @@ namespace PelmeVex.Forms
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            Task.Factory.StartNew(() => { UpdateQRPay(); });
+            //一次只查一个：上一次还没查完时等它，轮询已停（已支付、超时、取消）就不再查
+            Task.Factory.StartNew(() => { lock (_lockObj) if (timer1.Enabled) UpdateQRPay(); });
         }
 
         private void cbPrinterNames_SelectedIndexChanged(object sender, EventArgs e)
@@ -374,6 +390,7 @@ namespace PelmeVex.Forms
                     using (var source = Image.FromStream(ms))
                     {
                         var bmp = new Bitmap(source);
+                        picQRCode.Image?.Dispose();
                         picQRCode.Image = bmp;
                         picQRCode.Width = Convert.ToInt32(bmp.Width * 0.7);
                         picQRCode.Height = Convert.ToInt32(bmp.Height * 0.7);
