@@ -159,7 +159,11 @@ namespace PelmeVex.Tests
             Find<Button>(form, "btnDel").PerformClick();
             WaitFor(() => grid.Items.Count == 0);
             Assert.Empty(Directory.GetFiles(Path.Combine(ServerFiles, user)));
+            bool disposedInClose = true;
+            form.FormClosed += (s, e) => disposedInClose = form.IsDisposed;
             form.Close();
+            Assert.False(disposedInClose); // the close runs to its end on a live form
+            WaitFor(() => form.IsDisposed);
         }
     }
 }

@@ -251,7 +251,7 @@ namespace PelmeVex.Forms
             //文件删除处理.
             update.FileTransDel(new FileTransDelRequest
             {
-                userId = mDataWas.UserId,
+                userId = userId,
                 reFileName = reFileName
             }, delResult =>
             {
@@ -298,7 +298,8 @@ namespace PelmeVex.Forms
         private void FrmFileTransferAssist_FormClosing(object sender, FormClosingEventArgs e)
         {
             FileHelper.FilenameAutoSave("0");
-            this.Dispose();
+            //关闭完成后再释放窗体
+            this.BeginInvoke(new MethodInvoker(this.Dispose));
         }
 
         //选择保存图片目录.
