@@ -181,6 +181,11 @@ namespace PelmeVex.Forms
                 // deleted.
                 run.DeleteValue(name, false);
             }
+            run.Close();
+            currentVersion.Close();
+            windows.Close();
+            microsoft.Close();
+            software.Close();
             registryKey.Close();
         }
         #endregion
