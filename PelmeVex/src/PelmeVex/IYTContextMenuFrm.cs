@@ -232,8 +232,7 @@ namespace PelmeVex
             currentGraphics.Dispose();
             // Gives a whole percentage of the primary screen width: 2400 / 1920 × 100 rounds to
             // 125.
-            int screenScalingFactor = (int)Math.Round(desktopWidth / (double)Screen.PrimaryScreen.Bounds.Width * 100);
-            return screenScalingFactor;
+            return (int)Math.Round(desktopWidth / (double)Screen.PrimaryScreen.Bounds.Width * 100);
         }
 
         #endregion
