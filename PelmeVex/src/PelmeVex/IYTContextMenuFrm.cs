@@ -77,7 +77,7 @@ namespace PelmeVex
         public static extern bool GetCursorPos(out POINT lpPoint);
 
         [DllImport("user32.dll", EntryPoint = "WindowFromPoint")]
-        public static extern IntPtr WindowFromPoint(int xPoint, int yPorint);
+        public static extern IntPtr WindowFromPoint(int xPoint, int yPoint);
 
         [DllImport("GDI32.dll", EntryPoint = "GetDeviceCaps", SetLastError = true)]
         public static extern int GetDeviceCaps(IntPtr hdc, int nIndex);
@@ -339,12 +339,12 @@ namespace PelmeVex
 
             var printFeedbackResult = FeedbackCmdHelper.PostCommand(1, "云端打印机", userInfo, string.Empty);
             string printSerNo = printFeedbackResult.Item1;
-            string r = printFeedbackResult.Item2;
+            string result = printFeedbackResult.Item2;
             // Confirmation runs only for a non-empty serial with the result "ok". An empty serial
             // ends silently, and any other result is shown as a warning.
             if (!string.IsNullOrWhiteSpace(printSerNo))
             {
-                if (r == "ok")
+                if (result == "ok")
                 {
                     PelmeVexBusiness.BizPrintConfirm prtCfmHelper = new PelmeVexBusiness.BizPrintConfirm();
                     var execBatchs = prtCfmHelper.DoSingleOnceConfirmCodeExec(printSerNo);
@@ -354,7 +354,7 @@ namespace PelmeVex
                         SkinMessage.Msg($"执行{execBatchs.Count}条某款云打印机历史指令过程中出现异常:\n{string.Join("\n", execBatchs.Values)}");
                     }
                 }
-                else SkinMessage.Warn(r + "");
+                else SkinMessage.Warn(result + "");
             }
         }
 
@@ -395,16 +395,16 @@ namespace PelmeVex
         {
             this.Hide();
             // An open log form is activated and reused instead of opening a second one.
-            var w = SkinApplication.GetInstance().OpenForms.OfType<PelmeVexLogForm>();
-            if (w != null && w.Count() > 0)
+            var openForms = SkinApplication.GetInstance().OpenForms.OfType<PelmeVexLogForm>();
+            if (openForms != null && openForms.Count() > 0)
             {
-                w.First().Activate();
+                openForms.First().Activate();
             }
             else
             {
-                var w1 = SkinApplication.GetInstance().OpenProcess("PelmeVexLogForm");
-                if (w1 != null)
-                    w1.Show();
+                var form = SkinApplication.GetInstance().OpenProcess("PelmeVexLogForm");
+                if (form != null)
+                    form.Show();
             }
         }
 
@@ -516,16 +516,16 @@ namespace PelmeVex
         private void btnAdmin_MouseClick(object sender, DuiMouseEventArgs e)
         {
             this.Hide();
-            var w = SkinApplication.GetInstance().OpenForms.OfType<PelmeVexAdminForm>();
-            if (w != null && w.Count() > 0)
+            var openForms = SkinApplication.GetInstance().OpenForms.OfType<PelmeVexAdminForm>();
+            if (openForms != null && openForms.Count() > 0)
             {
-                w.First().Activate();
+                openForms.First().Activate();
             }
             else
             {
-                var w1 = SkinApplication.GetInstance().OpenProcess("PelmeVexAdminForm");
-                if (w1 != null)
-                    w1.Show();
+                var form = SkinApplication.GetInstance().OpenProcess("PelmeVexAdminForm");
+                if (form != null)
+                    form.Show();
             }
         }
 
@@ -610,9 +610,9 @@ namespace PelmeVex
             this.Hide();//屏蔽菜单
             // The message is shown modally before CloudPrinterForm opens.
             DSkinMessageBox.Show("云打印订单管理已经移动到 发起订单模块....", "提示");
-            var w1 = SkinApplication.GetInstance().OpenProcess("CloudPrinterForm");
-            if (w1 != null)
-                w1.Show();
+            var form = SkinApplication.GetInstance().OpenProcess("CloudPrinterForm");
+            if (form != null)
+                form.Show();
         }
 
 
