@@ -63,9 +63,9 @@ namespace PelmeVex
         {
             try
             {
-                string r = PelmeVexClientHelper.Post(PelmeVexClientHelper.ClientCache.ServerConfig.HTTPIP + "feedbackHandler.ashx?action=postCommand",
+                string response = PelmeVexClientHelper.Post(PelmeVexClientHelper.ClientCache.ServerConfig.HTTPIP + "feedbackHandler.ashx?action=postCommand",
                     new NameValueCollection { { "type", type.ToString() }, { "soft", soft }, { "userInfo", userInfo }, { "content", content } });
-                var result = JsonConvert.DeserializeObject<Dictionary<string, string>>(r);
+                var result = JsonConvert.DeserializeObject<Dictionary<string, string>>(response);
                 return Tuple.Create(result["serial"], result["r"]);
             }
             catch (Exception ex)
@@ -86,9 +86,9 @@ namespace PelmeVexBusiness
         /// </summary>
         public Dictionary<string, string> DoSingleOnceConfirmCodeExec(string serial)
         {
-            string r = PelmeVex.PelmeVexClientHelper.Post(PelmeVex.PelmeVexClientHelper.ClientCache.ServerConfig.HTTPIP + "feedbackHandler.ashx?action=confirm",
+            string response = PelmeVex.PelmeVexClientHelper.Post(PelmeVex.PelmeVexClientHelper.ClientCache.ServerConfig.HTTPIP + "feedbackHandler.ashx?action=confirm",
                 new NameValueCollection { { "serial", serial } });
-            return JsonConvert.DeserializeObject<Dictionary<string, string>>(r);
+            return JsonConvert.DeserializeObject<Dictionary<string, string>>(response);
         }
     }
 }
