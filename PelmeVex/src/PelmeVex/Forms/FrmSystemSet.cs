@@ -145,14 +145,14 @@ namespace PelmeVex.Forms
         /// <summary>
         /// 是否开机自动运行
         /// </summary>
-        public void IsAutoRun()
+        public void ToggleAutoRun()
         {
             // The value name is the executable's file name without ".exe". For example, a path
             // ending in "\Kiosk\PelmeVex.exe" gives the name "PelmeVex" and stores the full path
             // as the data.
             string filePath = Application.ExecutablePath;
-            string[] temp = filePath.Split('\\');
-            string name = temp[temp.Length - 1].Replace(".exe", "").Trim();
+            string[] parts = filePath.Split('\\');
+            string name = parts[parts.Length - 1].Replace(".exe", "").Trim();
 
             RegistryKey registryKey = Registry.CurrentUser;//HKEY_CURRENT_USER注册表
             RegistryKey software = registryKey.OpenSubKey("Software", true);
@@ -160,18 +160,18 @@ namespace PelmeVex.Forms
             RegistryKey windows = microsoft.OpenSubKey("Windows", true);
             RegistryKey currentVersion = windows.OpenSubKey("CurrentVersion", true);
             RegistryKey run = currentVersion.OpenSubKey("Run", true);
-            // flag becomes 1 when any existing value name matches exactly. Equals is
+            // found becomes 1 when any existing value name matches exactly. Equals is
             // case-sensitive, so a value that differs only in case is not treated as a match.
-            int flag = 0;
+            int found = 0;
             string[] values = run.GetValueNames();
             foreach (string v in values)
             {
                 if (v.Equals(name))
                 {
-                    flag = 1;
+                    found = 1;
                 }
             }
-            if (flag == 0)
+            if (found == 0)
             {
                 run.SetValue(name, filePath);
             }
