@@ -548,9 +548,8 @@ namespace PelmeVex.Forms
                 return;
             }
 
-            // This local paperKinds hides the field of the same name and holds the single selected
-            // kind.
-            string paperKinds = this.listPaperKind.Items[this.listPaperKind.SelectedIndex].ToString();
+            // This local paperKind holds the single selected kind.
+            string paperKind = this.listPaperKind.Items[this.listPaperKind.SelectedIndex].ToString();
 
             PrinterColorModel printer = GlobalInfo.GlobalInfos.NowPrinterModel;
 
@@ -558,12 +557,12 @@ namespace PelmeVex.Forms
             // stored as trimmed text without validation.
             PrintPaperStatistical p = printer.printerColorNums.Find(g =>
             {
-                return g.PaperKind == paperKinds;
+                return g.PaperKind == paperKind;
             });
 
             if (p == null)
             {
-                printer.printerColorNums.Add(new PrintPaperStatistical() { PaperKind = paperKinds, PrintPages = this.txtPaperSet.Text.Trim() });
+                printer.printerColorNums.Add(new PrintPaperStatistical() { PaperKind = paperKind, PrintPages = this.txtPaperSet.Text.Trim() });
             }
             else
             {
