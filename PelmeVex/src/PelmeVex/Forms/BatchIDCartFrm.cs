@@ -62,10 +62,9 @@ namespace PelmeVex.Forms
         /// <summary>
         /// 生成PDF证件照片
         /// </summary>
-        private void MakePdfFile(string UserIDNum)
+        private void MakePdfFile(string idCard)
         {
             string rootFileName = _printResultDTO.TakeImgPath;
-            string idCard = UserIDNum;
             string name = string.Empty;
             foreach (var item in _printResultDTO._signData)
             {
