@@ -130,7 +130,7 @@ namespace PelmeVex.Forms
             {
                 printId = 0;
                 //查找信息是否存在
-                var printLogList = (PelmeVex.Helper.SugarHelper.GetInstance().GetProxy().Queryable<VendLogModel>().Where(it => it.fvJournal == Path.GetFileNameWithoutExtension(item) && it.is_online == 1 && it.jsonJournal.Contains("outType")).OrderBy(it => it.maxId, SugarDal.OrderByType.Desc).ToList());
+                var printLogList = PelmeVex.Helper.SugarHelper.GetInstance().GetProxy().Queryable<VendLogModel>().Where(it => it.fvJournal == Path.GetFileNameWithoutExtension(item) && it.is_online == 1 && it.jsonJournal.Contains("outType")).OrderBy(it => it.maxId, SugarDal.OrderByType.Desc).ToList();
                 if (printLogList != null && printLogList.Count() > 0)
                 {
                     VendLogModel vendLogModel = printLogList.FirstOrDefault();
