@@ -458,14 +458,14 @@ namespace PelmeVex.Forms
         private void dSkinMiniblink1_DocumentReady(object sender, DocumentReadyEventArgs e)
         {
         }
-        private void CancelPrint_Click(object ss, EventArgs ee)
+        private void CancelPrint_Click(object sender, EventArgs e)
         {
             if (this.OnCancelPrint != null)
             {
                 this.OnCancelPrint();
             }
         }
-        private void StartPrint_Click(object ss, EventArgs ee)
+        private void StartPrint_Click(object sender, EventArgs e)
         {
             if (this.OnStartPrint != null)
             {
