@@ -498,11 +498,11 @@ namespace PelmeVex.Forms
 
         private void dSkinButton1_Click(object sender, EventArgs e)
         {
-            string printerName1 = ConfigOperation.GetAppSetting(ConstHelper.PrinterName);
-            string printerName2 = ConfigOperation.GetAppSetting(ConstHelper.DefaultColorPrinterName);
-            PrinterHelper.SetPrintParam(printerName1);
-            if (!string.IsNullOrWhiteSpace(printerName2))
-                PrinterHelper.SetPrintParam(printerName2);
+            string printerName = ConfigOperation.GetAppSetting(ConstHelper.PrinterName);
+            string colorPrinterName = ConfigOperation.GetAppSetting(ConstHelper.DefaultColorPrinterName);
+            PrinterHelper.SetPrintParam(printerName);
+            if (!string.IsNullOrWhiteSpace(colorPrinterName))
+                PrinterHelper.SetPrintParam(colorPrinterName);
         }
     }
 }
