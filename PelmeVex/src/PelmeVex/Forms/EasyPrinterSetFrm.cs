@@ -180,22 +180,22 @@ namespace PelmeVex.Forms
         
         private void btnReduction_Click(object sender, EventArgs e)
         {
-            int num;
-            if (!int.TryParse(txtCopies.Text.Trim(), out num)) return;
-            if (num <= 1) return;
-            txtCopies.Text = (num - 1).ToString();
+            int copies;
+            if (!int.TryParse(txtCopies.Text.Trim(), out copies)) return;
+            if (copies <= 1) return;
+            txtCopies.Text = (copies - 1).ToString();
         }
         
         private void btnIncrease_Click(object sender, EventArgs e)
         {
-            int num;
-            if (!int.TryParse(txtCopies.Text.Trim(), out num)) return;
-            txtCopies.Text= (num + 1).ToString();
+            int copies;
+            if (!int.TryParse(txtCopies.Text.Trim(), out copies)) return;
+            txtCopies.Text= (copies + 1).ToString();
         }
         private void txtCopies_TextChanged(object sender, EventArgs e)
         {
-            int num;
-            bool flag = int.TryParse(txtCopies.Text, out num);
+            int copies;
+            bool flag = int.TryParse(txtCopies.Text, out copies);
             if (flag)
             {
                 if (this._DocumentPageCount == 1)
