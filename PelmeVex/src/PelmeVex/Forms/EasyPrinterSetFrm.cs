@@ -195,8 +195,7 @@ namespace PelmeVex.Forms
         private void txtCopies_TextChanged(object sender, EventArgs e)
         {
             int copies;
-            bool flag = int.TryParse(txtCopies.Text, out copies);
-            if (flag)
+            if (int.TryParse(txtCopies.Text, out copies))
             {
                 if (this._DocumentPageCount == 1)
                 {
