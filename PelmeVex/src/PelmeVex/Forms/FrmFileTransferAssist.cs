@@ -51,14 +51,14 @@ namespace PelmeVex.Forms
         public void UpdateDownFileGrid(string userId, string name, string rename, string url)
         {
             int idx = grid.Items.Count;
-            var ity = grid.AddItem();
-            ity.Index = idx;
-            ity[colFileName] = name;
-            ity[colRename] = rename;
-            ity[colSize] = url;
-            ity[colState] = 0;
-            ity[colView] = "打印";
-            ity[colUser] = userId;
+            var row = grid.AddItem();
+            row.Index = idx;
+            row[colFileName] = name;
+            row[colRename] = rename;
+            row[colSize] = url;
+            row[colState] = 0;
+            row[colView] = "打印";
+            row[colUser] = userId;
             mDataWas.UserId = userId;
 
             String saveFilePath = "";
