@@ -115,7 +115,7 @@ namespace PelmeVex.Forms
         }
         private void PrintFile(String filePath) 
         {
-            ThreadPoolEx.QueueUserWorkItem(asp => {
+            ThreadPoolEx.QueueUserWorkItem(state => {
                 bool bPrintResult = PelmeVex.Class.PrintHelper.PrintPDFFile(filePath);
             }, filePath);
         }
