@@ -116,7 +116,7 @@ namespace PelmeVex.Forms
         private void PrintFile(String filePath) 
         {
             ThreadPoolEx.QueueUserWorkItem(state => {
-                bool bPrintResult = PelmeVex.Class.PrintHelper.PrintPDFFile(filePath);
+                PelmeVex.Class.PrintHelper.PrintPDFFile(filePath);
             }, filePath);
         }
         //下载文件完成处理(文件路径和需要删除的服务器字段信息)
