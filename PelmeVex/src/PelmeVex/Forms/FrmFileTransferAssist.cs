@@ -284,9 +284,9 @@ namespace PelmeVex.Forms
                       if (delResult.status == 0)
                       {
                           // 删除组件
-                          foreach (var ss in this.panelEx1.Items)
+                          foreach (var item in this.panelEx1.Items)
                           {
-                              ss.Dispose();
+                              item.Dispose();
                           }
                           this.panelEx1.Items.Clear();
                           this.grid.Rows.Clear();
@@ -309,12 +309,12 @@ namespace PelmeVex.Forms
 
             if (dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3].ToString() != IniHelper.ReadValue("指定路径", "扫描文件年月日") || IniHelper.ReadValue("指定路径", "扫描文件完全路径") == "")
             {
-                string ss = Application.StartupPath + "\\ScanDoc\\" + dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3];
+                string scanDir = Application.StartupPath + "\\ScanDoc\\" + dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3];
                 //扫描文件目录已存在,如果没有创建该目录.
-                if (!Directory.Exists(ss))
-                    Directory.CreateDirectory(ss);
+                if (!Directory.Exists(scanDir))
+                    Directory.CreateDirectory(scanDir);
                 IniHelper.WriteValue("指定路径", "扫描文件年月日", dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3]);
-                IniHelper.WriteValue("指定路径", "扫描文件完全路径", ss);
+                IniHelper.WriteValue("指定路径", "扫描文件完全路径", scanDir);
             }
         }
 
@@ -325,10 +325,10 @@ namespace PelmeVex.Forms
 
             if (dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3].ToString() != IniHelper.ReadValue("指定路径", "TempFilePath") || IniHelper.ReadValue("指定路径", "TempFilePath") == "")
             {
-                string ss = Application.StartupPath + "\\ScanDoc\\"  + dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3];
+                string scanDir = Application.StartupPath + "\\ScanDoc\\"  + dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3];
                 //扫描文件目录已存在,如果没有创建该目录.
-                if (!Directory.Exists(ss))
-                    Directory.CreateDirectory(ss);
+                if (!Directory.Exists(scanDir))
+                    Directory.CreateDirectory(scanDir);
                 IniHelper.WriteValue("指定路径", "TempFilePath", dt.GetDateTimeFormats('D', CultureInfo.GetCultureInfo("zh-CN"))[3]);
             }
         }
