@@ -78,13 +78,11 @@ namespace PelmeVex.Forms
             qrCodeEncoder.QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M;
             String noticeStr = "scp:" + Settings.Default.FTPipcode + ":" + Settings.Default.FTPport + ":" + Settings.Default.FTPdirectory + ":" + Settings.Default.FTPusername + ":" + Settings.Default.FTPpassword;
 
-            Image image;
             if (Settings.Default.EnUrlQRCode != "" && Settings.Default.EnUrlQRCode != "无")
             {
                 noticeStr = Settings.Default.EnUrlQRCode;
             }
-            image = qrCodeEncoder.Encode(noticeStr.ToUtf8());
-            picQRCode.Image = image;
+            picQRCode.Image = qrCodeEncoder.Encode(noticeStr.ToUtf8());
             #endregion
         }
 
