@@ -62,7 +62,7 @@ namespace PelmeVex.Forms
         /// <param name="e"></param>
         private void FrmFileTransferQR_Load(object sender, EventArgs e)
         {
-            SetDesktop();
+            PlaceQRCode();
             labelEx2.Text = "扫码可传输文档," + System.Environment.NewLine + "注意请浏览器使用‘系统默认’";
             //启动线程自动缩放.
             new Thread(() =>
@@ -87,9 +87,9 @@ namespace PelmeVex.Forms
         }
 
         /// <summary>
-        /// 桌面置顶.
+        /// 二维码放在提示文字下方.
         /// </summary>
-        private void SetDesktop()
+        private void PlaceQRCode()
         {
             picQRCode.Left = this.labelEx2.Parent.Left + 4;
             picQRCode.Top = this.labelEx2.Top + this.labelEx2.Height + 4;
