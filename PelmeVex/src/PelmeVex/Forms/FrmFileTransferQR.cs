@@ -76,13 +76,13 @@ namespace PelmeVex.Forms
             qrCodeEncoder.QRCodeScale = 4;
             qrCodeEncoder.QRCodeVersion = 8;
             qrCodeEncoder.QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M;
-            String noticeStr = "scp:" + Settings.Default.FTPipcode + ":" + Settings.Default.FTPport + ":" + Settings.Default.FTPdirectory + ":" + Settings.Default.FTPusername + ":" + Settings.Default.FTPpassword;
+            String qrText = "scp:" + Settings.Default.FTPipcode + ":" + Settings.Default.FTPport + ":" + Settings.Default.FTPdirectory + ":" + Settings.Default.FTPusername + ":" + Settings.Default.FTPpassword;
 
             if (Settings.Default.EnUrlQRCode != "" && Settings.Default.EnUrlQRCode != "无")
             {
-                noticeStr = Settings.Default.EnUrlQRCode;
+                qrText = Settings.Default.EnUrlQRCode;
             }
-            picQRCode.Image = qrCodeEncoder.Encode(noticeStr.ToUtf8());
+            picQRCode.Image = qrCodeEncoder.Encode(qrText.ToUtf8());
             #endregion
         }
 
