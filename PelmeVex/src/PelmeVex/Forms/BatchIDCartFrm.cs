@@ -482,7 +482,7 @@ namespace PelmeVex.Forms
         }
         private void DevModeFrm_Load(object sender, EventArgs e)
         {
-            string printerName = ConfigOperation.GetAppSetting("PrinterName");
+            string printerName = ConfigOperation.GetAppSetting(ConstHelper.PrinterName);
             _printers = PrinterHelper.RetrievePrinterState();
             var items = _printers.Where(g => g.pPrinterName == printerName);
             cbPrinters.Items.AddRange(items.Select(g => g.pPrinterName).ToArray());
