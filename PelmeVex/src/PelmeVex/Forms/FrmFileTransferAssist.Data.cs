@@ -11,7 +11,7 @@ namespace PelmeVex.Forms
         /// <summary>
         /// 收到的图片交给图片显示（UpdateView）
         /// </summary>
-        private static readonly WasData was = new WasData();
+        private static readonly WasData receivedImage = new WasData();
 
         /// <summary>
         /// 本窗口的数据：传文件的用户
@@ -33,7 +33,7 @@ namespace PelmeVex.Forms
         /// </summary>
         public void UpdateView()
         {
-            pictureBoxEx4.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(was.ImageFilePath)));
+            pictureBoxEx4.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(receivedImage.ImageFilePath)));
         }
     }
 }

@@ -202,7 +202,7 @@ namespace PelmeVex.Forms
                         }
                     }
                     ///如果是文件传输,辅助版打开的图片要移动到扫描文件目录
-                    was.ImageFilePath = newPathName;
+                    receivedImage.ImageFilePath = newPathName;
                 }
 
                 FrmFileTransferAssist.Form.UpdateView();
