@@ -169,7 +169,7 @@ namespace PelmeVex.TabletForms
             item.Padding = new Padding(30);
             item.Image = img;
             item.ShadowDecoration.Shape = DSkin.DirectUI.DuiDropShadowShape.Rectangle;
-            item.ShadowDecoration.BorderRingColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(243)))), ((int)(((byte)(211)))));
+            item.ShadowDecoration.BorderRingColor = System.Drawing.Color.FromArgb(210, 243, 211);
 
             // Preview and print use work.pdf in a folder of the page's own, not the scanner's own
             // PDF; overwrite true lets a later copy replace it.
