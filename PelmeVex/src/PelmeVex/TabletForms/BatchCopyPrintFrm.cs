@@ -341,18 +341,18 @@ namespace PelmeVex.TabletForms
             // slot at its index.
             string[] files = new string[lbFiles.Items.Count];
             int i = 0;
-            string qjarr = "";
+            string summary = "";
             foreach (var item in lbFiles.Items)
             {
                 if (item is PelmeVex.Controls.DuiScanPictureBox)
                 {
                     files[i] = ((PelmeVex.Controls.DuiScanPictureBox)item).ImageTag;
-                    qjarr += "【" + i + "ImageTag】"+ ((PelmeVex.Controls.DuiScanPictureBox)item).ImageTag + " 纸张数：" + ImgHelper.GetPageNumber(files[i]) + " 份数：" +((PelmeVex.Controls.DuiScanPictureBox)item).Tag;
+                    summary += "【" + i + "ImageTag】"+ ((PelmeVex.Controls.DuiScanPictureBox)item).ImageTag + " 纸张数：" + ImgHelper.GetPageNumber(files[i]) + " 份数：" +((PelmeVex.Controls.DuiScanPictureBox)item).Tag;
                 }               
                 i += 1;
             }
             // The per-item summary of path, sheet count and copies is shown as the form text.
-            Text = qjarr;
+            Text = summary;
             NativeHelper.NativeScanWrapper scanWrapper1 = new NativeHelper.NativeScanWrapper();
             scanWrapper1.CutFind = true;
             scanWrapper1.CreateScanner();
