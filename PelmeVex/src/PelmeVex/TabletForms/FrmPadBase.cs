@@ -53,7 +53,7 @@ namespace PelmeVex.TabletForms
         /// <summary>
         /// 设置窗体资源：背景图片
         /// </summary>
-        protected void SettingResourecs()
+        protected void SettingResources()
         {
             BackgroundImage = SkinEx.ResourceHelper.Img("PadBackground");
             BackgroundImageLayout = ImageLayout.Stretch;

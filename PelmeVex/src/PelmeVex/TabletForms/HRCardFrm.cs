@@ -47,7 +47,7 @@ namespace PelmeVex.TabletForms
         {
             this.CenterToScreen();
 
-            SettingResourecs();
+            SettingResources();
             asc.controllInitializeSize(this);
         }
 

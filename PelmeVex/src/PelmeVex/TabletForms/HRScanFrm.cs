@@ -254,7 +254,7 @@ namespace PelmeVex.TabletForms
         private void HRScanFrm_Load(object sender, EventArgs e)
         {
             this.CenterToScreen();
-            SettingResourecs();
+            SettingResources();
             asc.controllInitializeSize(this);
         }
 
