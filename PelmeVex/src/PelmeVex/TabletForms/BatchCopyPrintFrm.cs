@@ -104,12 +104,12 @@ namespace PelmeVex.TabletForms
             new Action(() =>
             {
                 int retCode = -1;
-                X.WriteLog("扫描开始！",LogType.Info);
+                LogWriter.WriteLog("扫描开始！",LogType.Info);
                 NativeHelper.NativeScanWrapper scanWrapper = new NativeHelper.NativeScanWrapper();
                 // The callback touches controls only through Invoke, so they are updated on the UI
                 // thread whichever thread calls back.
                 scanWrapper.ScanWithOption(NativeHelper.ScanMode.SmartDispatch, 200, 1, NativeHelper.TiffCompression.Uncompressed, false, saveDir, RotateFlipType.RotateNoneFlipNone, (ret, msg, result, listResult) => {
-                    X.WriteLog("扫描后执行回调，"+ ret+": "+ msg + ": "+result, LogType.Info);
+                    LogWriter.WriteLog("扫描后执行回调，"+ ret+": "+ msg + ": "+result, LogType.Info);
                     retCode = ret;
                     // Results are fetched for code 0; any other code (e.g. no paper on the glass) shows the
                     // scanner's message and makes Scan usable again.
@@ -117,7 +117,7 @@ namespace PelmeVex.TabletForms
                     {
                         scanWrapper.GetScanResults(ret =>
                         {
-                            X.WriteLog("调用GetScanResults返回信息：" + JsonConvert.SerializeObject(ret), LogType.Info);
+                            LogWriter.WriteLog("调用GetScanResults返回信息：" + JsonConvert.SerializeObject(ret), LogType.Info);
                             // An empty result list adds nothing to the list and makes Scan usable again.
                             this.Invoke(new Action(() =>
                             {
@@ -131,7 +131,7 @@ namespace PelmeVex.TabletForms
                                 btnScan.Enabled = ret.Count == 0;
                             }));
                         }, msg => {
-                            X.WriteLog("调用GetScanResults返回错误：" + JsonConvert.SerializeObject(msg), LogType.Error);
+                            LogWriter.WriteLog("调用GetScanResults返回错误：" + JsonConvert.SerializeObject(msg), LogType.Error);
                             this.Invoke(new Action(() =>
                             {
                                 picLoading.Visible = false;

@@ -12,7 +12,7 @@ namespace PelmeVex
     /// <summary>
     /// 日志：写入程序的日志（Logger）
     /// </summary>
-    public static class X
+    public static class LogWriter
     {
         public static void WriteLog(string text, LogType type)
         {
