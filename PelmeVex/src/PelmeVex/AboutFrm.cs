@@ -49,13 +49,13 @@ namespace PelmeVex
 
                 try
                 {
-                    var version = Config.DataFilePath + "version.txt";
-                    if ( File.Exists(version))
+                    var versionFile = Config.DataFilePath + "version.txt";
+                    if ( File.Exists(versionFile))
                     {
-                        var str = File.ReadAllLines(version);
+                        var lines = File.ReadAllLines(versionFile);
                         // Only the first line of version.txt is shown. An empty file throws and
                         // falls back to the assembly version.
-                        linkLabel1.Text = str[0];
+                        linkLabel1.Text = lines[0];
                     }
                     else
                     {
