@@ -126,9 +126,8 @@ namespace PelmeVex
 
             if (this.numCaiSe.Value > 0 && this.numHeiBai.Value > 0)
             {
-                decimal commitAmount = this.numHeiBai.Value * aPrice
+                return this.numHeiBai.Value * aPrice
                     + this.numCaiSe.Value * cPrice;
-                return commitAmount;
             }
             else if (this.numCaiSe.Value > 0)
             {
