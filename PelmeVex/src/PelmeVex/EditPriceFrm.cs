@@ -118,24 +118,24 @@ namespace PelmeVex
         /// <returns></returns>
         private decimal CalNewPrintPrice(string color, int totalPages)
         {
-            decimal aPrice = 0;
-            decimal cPrice = 0;
+            decimal blackPrice = 0;
+            decimal colorPrice = 0;
             string[] pInfo = DictReadHelper.Instance.GetValue("PagesPrice").Split(',');
-            aPrice = decimal.Parse(pInfo[0]);
-            cPrice = decimal.Parse(pInfo[1]);
+            blackPrice = decimal.Parse(pInfo[0]);
+            colorPrice = decimal.Parse(pInfo[1]);
 
             if (this.numCaiSe.Value > 0 && this.numHeiBai.Value > 0)
             {
-                return this.numHeiBai.Value * aPrice
-                    + this.numCaiSe.Value * cPrice;
+                return this.numHeiBai.Value * blackPrice
+                    + this.numCaiSe.Value * colorPrice;
             }
             else if (this.numCaiSe.Value > 0)
             {
-                return cPrice * this.numCaiSe.Value; // 全彩
+                return colorPrice * this.numCaiSe.Value; // 全彩
             }
             else
             {
-                return aPrice * this.numHeiBai.Value; // 全黑白 
+                return blackPrice * this.numHeiBai.Value; // 全黑白 
             }
         }
     }
