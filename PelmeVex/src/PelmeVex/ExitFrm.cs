@@ -111,7 +111,7 @@ namespace PelmeVex
                 price = 0,
                 salt = ""
             });
-            var result = QRCoderHelper.Instance.GenerateQRCode(content.ToString(), 4, this.picQRCode, showPrompt: true, promptText: "使用微信扫一扫，绑定本机");
+            var result = QRCoderHelper.Instance.GenerateQRCode(content, 4, this.picQRCode, showPrompt: true, promptText: "使用微信扫一扫，绑定本机");
 
             result.ExecResult(() => { });
         }
