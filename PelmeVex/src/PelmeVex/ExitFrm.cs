@@ -77,10 +77,10 @@ namespace PelmeVex
                     client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
                     client.Encoding = Encoding.UTF8;
                     var taskData = client.UploadValues(task_uri, "POST", collection);
-                    string str = Encoding.UTF8.GetString(taskData);
+                    string response = Encoding.UTF8.GetString(taskData);
                     Logger.Info($"ask auth tost with action:{action}");
-                    Console.WriteLine($"ask:{str}");
-                    return str;
+                    Console.WriteLine($"ask:{response}");
+                    return response;
                 }
 
             }
@@ -95,8 +95,8 @@ namespace PelmeVex
 
         private void GenerateStoreLoginQRCode()
         {
-            string aAuthStr = this.RequestAshxHandler("toAskStoreAuth");
-            if (string.IsNullOrEmpty(aAuthStr))
+            string authResponse = this.RequestAshxHandler("toAskStoreAuth");
+            if (string.IsNullOrEmpty(authResponse))
             {
                 // 服务端没有收到认证请求，扫码也登录不了
                 SkinEx.Msg.ShowWarning($"{Common.ShowText("生成打印二维码失败啦")}!");

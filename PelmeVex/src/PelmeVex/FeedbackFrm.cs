@@ -98,10 +98,10 @@ namespace PelmeVex
                             task_uri,
                             "POST",
                             collection);
-                        string str = Encoding.UTF8.GetString(taskData);
-                        Logger.Info("Sending Mail Response from Admin, result: ", str);
-                        Console.WriteLine($"ask result:{str}");
-                        this.MailHelper_OnMailSendFinished(Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string>>(str)["r"] == "ok", str);
+                        string response = Encoding.UTF8.GetString(taskData);
+                        Logger.Info("Sending Mail Response from Admin, result: ", response);
+                        Console.WriteLine($"ask result:{response}");
+                        this.MailHelper_OnMailSendFinished(Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string>>(response)["r"] == "ok", response);
                     }
                 }
                 catch (Exception ex)
