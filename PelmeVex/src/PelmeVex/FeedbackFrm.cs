@@ -53,14 +53,14 @@ namespace PelmeVex
             {
                 if (!string.IsNullOrWhiteSpace(Common.FileLogPath) && File.Exists(Common.FileLogPath))
                 {
-                    string strCont = File.ReadAllText(Common.FileLogPath, Encoding.GetEncoding("GB2312")); // Logger 以 GB2312 写日志
+                    string logText = File.ReadAllText(Common.FileLogPath, Encoding.GetEncoding("GB2312")); // Logger 以 GB2312 写日志
 
                     SkinEx.Msg.ShowWait($"{Common.ShowText("正在提交日志")}~");
                     using (WebClient client = new WebClient())
                     {
                         client.Credentials = CredentialCache.DefaultCredentials;
                         client.Encoding = Encoding.UTF8;
-                        contentResponse = System.Text.Encoding.Default.GetString(client.UploadData(Common.YintUrl + "passHandler.ashx?action=deliverLog", "POST", System.Text.Encoding.UTF8.GetBytes(strCont)));
+                        contentResponse = System.Text.Encoding.Default.GetString(client.UploadData(Common.YintUrl + "passHandler.ashx?action=deliverLog", "POST", System.Text.Encoding.UTF8.GetBytes(logText)));
                     }
 
                 }
@@ -111,9 +111,9 @@ namespace PelmeVex
             }
         }
 
-        private void MailHelper_OnMailSendFinished(bool flag, string state)
+        private void MailHelper_OnMailSendFinished(bool sent, string state)
         {
-            if (flag)
+            if (sent)
             {
                 SkinEx.Msg.Show($"{Common.ShowText("反馈提交成功，谢谢您的反馈")}");
             }
