@@ -9,7 +9,7 @@ namespace PelmeVex
 {
     public partial class FrmLowerRightCorner : Controls.FrmBase
     {
-        public delegate void OpenIDCartWindowHandler(object obj, Boolean isOpenType, EventArgs args);
+        public delegate void OpenIDCartWindowHandler(object sender, Boolean isOpenType, EventArgs args);
 
         private OpenIDCartWindowHandler _openIDCartWindow;
 
