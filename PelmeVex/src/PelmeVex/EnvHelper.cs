@@ -25,7 +25,7 @@ namespace PelmeVex
             public ushort wHour;
             public ushort wMinute;
             public ushort wSecond;
-            public ushort wMiliseconds;
+            public ushort wMilliseconds;
         }
         [DllImport("user32.dll")]
         public static extern int SystemParametersInfo(int uAction, int uParam, string lpvParam, int fuWinIni);
@@ -98,14 +98,14 @@ namespace PelmeVex
         /// 获取本过进程当前语句执行位置的函数名
         /// </summary>
         /// <returns></returns>
-        public static string GetMachineInfo()
+        public static string GetCallerMethodName()
         {
             //需要类添加引用 using System.Diagnostics;
-            System.Diagnostics.StackTrace ss = new System.Diagnostics.StackTrace(true);
+            System.Diagnostics.StackTrace stackTrace = new System.Diagnostics.StackTrace(true);
             //获取堆栈帧，其false参数表示需不需要文件信息，比如源文件路径，行信息，列信息 
-            System.Diagnostics.StackFrame sf = ss.GetFrame(1);
+            System.Diagnostics.StackFrame stackFrame = stackTrace.GetFrame(1);
             //获取stackFrame,参数表示堆栈第几层，0表示本过程，即当前过程，1表示调用本过程的上层过程
-            return sf.GetMethod().Name;
+            return stackFrame.GetMethod().Name;
             //获取Frame中的method，即函数信息，你还可以调用GetFileName()等方法获取文件信息。
         }
 
@@ -267,7 +267,7 @@ namespace PelmeVex
             return true;
         }
 
-        public static bool GetDotNetVersion(string version)
+        public static bool IsDotNetVersionMissing(string version)
         {
             using (RegistryKey _registryKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v" + version))
             {
