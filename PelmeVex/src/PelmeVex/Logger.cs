@@ -34,9 +34,9 @@ namespace PelmeVex
         [MethodImpl(MethodImplOptions.Synchronized)] // background tasks log too: one writer at a time
         public static void Info(params object[] strList)
         {
-            string temp = "";
-            foreach (var a in strList)
-                temp = temp + " " + a;
+            string text = "";
+            foreach (var item in strList)
+                text = text + " " + item;
 
             strDicPath = System.AppDomain.CurrentDomain.BaseDirectory + "logs";
             if (!Directory.Exists(strDicPath)) //如果不存在就创建log文件夹
@@ -49,7 +49,7 @@ namespace PelmeVex
                                             $"{DateTime.Now.ToString("yyyy-MM-dd")}{Common.FILEINFO}"),
                                         FileMode.Append);
             var outBuf = new StringBuilder();
-            outBuf.AppendFormat("【 {0} 】\r\n{1}\r\n", DateTime.Now, temp);
+            outBuf.AppendFormat("【 {0} 】\r\n{1}\r\n", DateTime.Now, text);
             byte[] data = Encoding.GetEncoding("GB2312").GetBytes(outBuf.ToString());
             fileStream.Write(data, 0, data.Length);
             fileStream.Close();
@@ -63,9 +63,9 @@ namespace PelmeVex
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Error(params object[] strList)
         {
-            string temp = "";
-            foreach (var a in strList)
-                temp = temp + " " + a;
+            string text = "";
+            foreach (var item in strList)
+                text = text + " " + item;
 
             strDicPath = System.AppDomain.CurrentDomain.BaseDirectory + "logs";
             if (!Directory.Exists(strDicPath)) //如果不存在就创建log文件夹
@@ -78,7 +78,7 @@ namespace PelmeVex
                                             $"{DateTime.Now.ToString("yyyy-MM-dd")}{Common.FILEERROR}"),
                                         FileMode.Append);
             var outBuf = new StringBuilder();
-            outBuf.AppendFormat("【 {0} 】\r\n{1}\r\n", DateTime.Now, temp);
+            outBuf.AppendFormat("【 {0} 】\r\n{1}\r\n", DateTime.Now, text);
             byte[] data = Encoding.GetEncoding("GB2312").GetBytes(outBuf.ToString());
             fileStream.Write(data, 0, data.Length);
             fileStream.Close();
