@@ -29,9 +29,7 @@ namespace PelmeVex
             // Keys in config must use the same form, because the dictionary match is
             // case-sensitive.
             var key = ReadString(driverData, book.PageKindOffset);
-            string pageKind = string.Empty;
-            pageKind = textKV.ContainsKey(key) ? textKV[key] : string.Empty;
-            return pageKind;
+            return textKV.ContainsKey(key) ? textKV[key] : string.Empty;
         }
         /// <summary>
         /// 是否存在关系自定义打印纸张类型驱动
