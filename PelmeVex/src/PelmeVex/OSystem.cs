@@ -160,12 +160,10 @@ namespace PelmeVex
             try
             {
                 DriveInfo drive = new DriveInfo(driveName);
-                bool F = drive.IsReady;
                 // A drive that is not ready, or any exception, yields 0.
-                if (F == true)
+                if (drive.IsReady)
                 {
-                    long result = (long)(drive.TotalFreeSpace / 1024);
-                    return result;
+                    return drive.TotalFreeSpace / 1024;
                 }
                 else
                 {
