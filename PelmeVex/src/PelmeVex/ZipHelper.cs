@@ -61,7 +61,7 @@ namespace PelmeVex
                 //用于获取上级目录的相对路径信息
                 string parentPath = Path.GetFullPath(DirectoryToZip + @"\..");
                 //递归体数
-                ZipSetp(DirectoryToZip, zipoutputstream, parentPath);
+                ZipStep(DirectoryToZip, zipoutputstream, parentPath);
                 zipoutputstream.Finish();
                 zipoutputstream.Close();
             }
@@ -69,7 +69,7 @@ namespace PelmeVex
         /// <summary>
         /// 递归压缩文件夹
         /// </summary>
-        private static void ZipSetp(string strDirectory, ZipOutputStream s, string parentPath)
+        private static void ZipStep(string strDirectory, ZipOutputStream s, string parentPath)
         {
             if (strDirectory[strDirectory.Length - 1] != Path.DirectorySeparatorChar)
             {
@@ -97,7 +97,7 @@ namespace PelmeVex
                 if (Directory.Exists(file))
                 {
                     //继续递归
-                    ZipSetp(file, s, parentPath);
+                    ZipStep(file, s, parentPath);
                 }
                 else
                 {
@@ -147,8 +147,8 @@ namespace PelmeVex
                         //判断是否为几天前的文件,1：表示最新的
                         if ((DateTime.Now - file.LastWriteTime).Days > 1)
                         {
-                            var reletationPath = file.FullName.Replace(srcPath, "");
-                            var newFullFilePath = desPath + reletationPath;
+                            var relativePath = file.FullName.Replace(srcPath, "");
+                            var newFullFilePath = desPath + relativePath;
                             var newFilePath = Path.GetDirectoryName(newFullFilePath);
                             if (!Directory.Exists(newFilePath))
                             {
