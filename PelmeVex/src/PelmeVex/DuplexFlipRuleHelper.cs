@@ -98,8 +98,8 @@ namespace PelmeVex
         /// <param name="printerName"></param>
         /// <param name="pageKind"></param>
         /// <param name="isVertical"></param>
-        /// <param name="pdfPrint"></param>
-        internal static void SetDuplexForPrinterSettings(string printerName, string pageKind,bool isVertical,PrinterSettings pdfPrint)
+        /// <param name="printerSettings"></param>
+        internal static void SetDuplexForPrinterSettings(string printerName, string pageKind,bool isVertical,PrinterSettings printerSettings)
         {
             DuplexFlipRules = Config.CurrentSetting.DuplexFlipRuleInfos;
             if (DuplexFlipRules != null)
@@ -121,13 +121,13 @@ namespace PelmeVex
                             // X and Y instead of flip directions.
                             if (isVertical)
                             {
-                                pdfPrint.DefaultPageSettings.PrinterResolution.X = Convert.ToInt32(doubles[0]);
-                                pdfPrint.DefaultPageSettings.PrinterResolution.Y = Convert.ToInt32(doubles[1]);
+                                printerSettings.DefaultPageSettings.PrinterResolution.X = Convert.ToInt32(doubles[0]);
+                                printerSettings.DefaultPageSettings.PrinterResolution.Y = Convert.ToInt32(doubles[1]);
                             }
                             else
                             {
-                                pdfPrint.DefaultPageSettings.PrinterResolution.X = Convert.ToInt32(doubles[1]);
-                                pdfPrint.DefaultPageSettings.PrinterResolution.Y = Convert.ToInt32(doubles[0]);
+                                printerSettings.DefaultPageSettings.PrinterResolution.X = Convert.ToInt32(doubles[1]);
+                                printerSettings.DefaultPageSettings.PrinterResolution.Y = Convert.ToInt32(doubles[0]);
                             }
 
                             Logging.Logger.Info("打印文件设置分辨率成功，分辨率：" + pageKind);
@@ -149,7 +149,7 @@ namespace PelmeVex
         /// <param name="pageKind"></param>
         /// <param name="isVertical"></param>
         /// <param name="duplex"></param>
-        internal static void SetDuplexFormSpire(string printerName, string pageKind,bool isVertical,System.Drawing.Printing.Duplex duplex)
+        internal static void SetDuplexForSpire(string printerName, string pageKind,bool isVertical,System.Drawing.Printing.Duplex duplex)
         {
             DuplexFlipRules = Config.CurrentSetting.DuplexFlipRuleInfos;
             if (DuplexFlipRules != null)
