@@ -36,7 +36,7 @@ namespace PelmeVex
         /// <param name="cutFilePath"></param>
         /// <param name="points"></param>
         /// <returns></returns>
-        public static bool ExtractPictures(string idtype, string filePath, string cutFilePath ,List<IDCartPoint> points,int sWidth,int sHeight ,int roation)
+        public static bool ExtractPictures(string idtype, string filePath, string cutFilePath ,List<IDCartPoint> points,int sWidth,int sHeight ,int rotation)
         {
             
             // Doubled backslashes become single ones, which also shortens a leading \\ of a
@@ -46,7 +46,7 @@ namespace PelmeVex
             try
             {
                 // Any failure is logged and reported to the caller only as false.
-                ExtractHelper.ReSetCutPicture(filePath, cutFilePath, points, sWidth, sHeight, roation);
+                ExtractHelper.ReSetCutPicture(filePath, cutFilePath, points, sWidth, sHeight, rotation);
                 return true;
             }
             catch (Exception ex)
@@ -104,12 +104,12 @@ namespace PelmeVex
 
                         // Corners run clockwise from top-left, and the right and bottom edges use
                         // X+Width and Y+Height.
-                        var doc = new IDCartPoint { X = item.X, Y = item.Y };
-                        var doc1 = new IDCartPoint { X = item.X + item.Width, Y = item.Y };
-                        var doc2 = new IDCartPoint { X = item.X + item.Width, Y = item.Y + item.Height };
-                        var doc3 = new IDCartPoint { X = item.X, Y = item.Y + item.Height };
-                        var tpoints = new List<IDCartPoint> { doc, doc1, doc2, doc3 };
-                        points.Add(tpoints);
+                        var topLeft = new IDCartPoint { X = item.X, Y = item.Y };
+                        var topRight = new IDCartPoint { X = item.X + item.Width, Y = item.Y };
+                        var bottomRight = new IDCartPoint { X = item.X + item.Width, Y = item.Y + item.Height };
+                        var bottomLeft = new IDCartPoint { X = item.X, Y = item.Y + item.Height };
+                        var corners = new List<IDCartPoint> { topLeft, topRight, bottomRight, bottomLeft };
+                        points.Add(corners);
                     }
                     // The second pass runs only if the first left no candidate after filtering.
                     if (points.Count == 0)
@@ -129,12 +129,12 @@ namespace PelmeVex
                                 }
                             }
 
-                            var doc = new IDCartPoint { X = item.X, Y = item.Y };
-                            var doc1 = new IDCartPoint { X = item.X + item.Width, Y = item.Y };
-                            var doc2 = new IDCartPoint { X = item.X + item.Width, Y = item.Y + item.Height };
-                            var doc3 = new IDCartPoint { X = item.X, Y = item.Y + item.Height };
-                            var tpoints = new List<IDCartPoint> { doc, doc1, doc2, doc3 };
-                            points.Add(tpoints);
+                            var topLeft = new IDCartPoint { X = item.X, Y = item.Y };
+                            var topRight = new IDCartPoint { X = item.X + item.Width, Y = item.Y };
+                            var bottomRight = new IDCartPoint { X = item.X + item.Width, Y = item.Y + item.Height };
+                            var bottomLeft = new IDCartPoint { X = item.X, Y = item.Y + item.Height };
+                            var corners = new List<IDCartPoint> { topLeft, topRight, bottomRight, bottomLeft };
+                            points.Add(corners);
                         }
                         // The third pass runs only if the second also found nothing.
                         if (points.Count == 0)
@@ -154,12 +154,12 @@ namespace PelmeVex
                                     }
                                 }
 
-                                var doc = new IDCartPoint { X = item.X, Y = item.Y };
-                                var doc1 = new IDCartPoint { X = item.X + item.Width, Y = item.Y };
-                                var doc2 = new IDCartPoint { X = item.X + item.Width, Y = item.Y + item.Height };
-                                var doc3 = new IDCartPoint { X = item.X, Y = item.Y + item.Height };
-                                var tpoints = new List<IDCartPoint> { doc, doc1, doc2, doc3 };
-                                points.Add(tpoints);
+                                var topLeft = new IDCartPoint { X = item.X, Y = item.Y };
+                                var topRight = new IDCartPoint { X = item.X + item.Width, Y = item.Y };
+                                var bottomRight = new IDCartPoint { X = item.X + item.Width, Y = item.Y + item.Height };
+                                var bottomLeft = new IDCartPoint { X = item.X, Y = item.Y + item.Height };
+                                var corners = new List<IDCartPoint> { topLeft, topRight, bottomRight, bottomLeft };
+                                points.Add(corners);
                             }
                         }
                     }
