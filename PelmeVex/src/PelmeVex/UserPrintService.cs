@@ -70,9 +70,9 @@ namespace PelmeVex
         /// </summary>
         /// <param name="text">文本</param>
         /// <param name="title">标题</param>
-        /// <param name="imeoutInMilliSeconds">超时(毫秒) (单位：毫秒,如果5000,即表示5秒钟)</param>
+        /// <param name="timeoutInMilliSeconds">超时(毫秒) (单位：毫秒,如果5000,即表示5秒钟)</param>
         /// <param name="icon">图标</param>
-        public delegate void ShowBalloonTipHandler(string text, string title = "", int imeoutInMilliSeconds = 5000, ToolTipIcon icon = ToolTipIcon.None);
+        public delegate void ShowBalloonTipHandler(string text, string title = "", int timeoutInMilliSeconds = 5000, ToolTipIcon icon = ToolTipIcon.None);
         /// <summary>
         /// 显示消息框事件
         /// </summary>
