@@ -53,7 +53,7 @@ namespace PelmeVex.Helper
 
 		public object _lockMonitorOtherSoftPrintOut;
 
-		private object _applcation;
+		private object _application;
 
 		private int _processId;
 
