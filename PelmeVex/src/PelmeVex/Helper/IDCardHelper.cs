@@ -45,7 +45,7 @@ namespace PelmeVex.Helper
 
         /// 磅转毫米比列
         private static float _mm2Pt = Convert.ToSingle(0.352777778);
-        private static readonly object _sycLockObj = new object();
+        private static readonly object _syncLockObj = new object();
 
         public static string UserIDNum = string.Empty;
         public static string UserName = string.Empty;
