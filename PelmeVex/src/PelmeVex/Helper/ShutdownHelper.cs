@@ -11,9 +11,9 @@ namespace PelmeVex.Helper
         /// <summary>
         /// 执行cmd dos命令
         /// </summary>
-        /// <param name="str"></param>
+        /// <param name="command"></param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void Exec(string str)
+        public static void Exec(string command)
         {
         }
 
