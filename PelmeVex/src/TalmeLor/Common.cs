@@ -570,7 +570,7 @@ namespace TalmeLor
         {
             get
             {
-                return true; ;
+                return true;
             }
             set
             {
