@@ -122,12 +122,11 @@ public class CreatePDF
 
         private static PdfPCell GetPdfCell(string content, Font font, int horizontalAlignment)
         {
-            string text = content;
             // Content over 20 characters is shown as its first 8 only. Content of 20 or fewer
             // characters stays whole.
             if (content.Length > 20)
             {
-                content = text.Substring(0, 8);
+                content = content.Substring(0, 8);
             }
             PdfPCell pdfPCell = new PdfPCell(new Phrase(content, font));
             pdfPCell.HorizontalAlignment = horizontalAlignment;
