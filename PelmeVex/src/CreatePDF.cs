@@ -130,9 +130,9 @@ public class CreatePDF
             }
             PdfPCell pdfPCell = new PdfPCell(new Phrase(content, font));
             pdfPCell.HorizontalAlignment = horizontalAlignment;
-            // 5 is ALIGN_MIDDLE. Border 12 is left (4) plus right (8), so the cell has side lines
+            // Border 12 is left (4) plus right (8), so the cell has side lines
             // but none at top or bottom.
-            pdfPCell.VerticalAlignment = 5;
+            pdfPCell.VerticalAlignment = Element.ALIGN_MIDDLE;
             pdfPCell.PaddingBottom = 10f;
             pdfPCell.Border = 12;
             return pdfPCell;
