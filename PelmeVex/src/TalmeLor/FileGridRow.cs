@@ -117,30 +117,30 @@ namespace TalmeLor
         {
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)] private void ControlButtons_ControlAdded(object ss, DuiControlEventArgs ee)
+        [MethodImpl(MethodImplOptions.NoInlining)] private void ControlButtons_ControlAdded(object sender, DuiControlEventArgs e)
         {
         }
         [MethodImpl(MethodImplOptions.NoInlining)] private void ControlButton_MouseClick(object s, DuiMouseEventArgs e)
         {
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)] private void UserPrintButtons_ControlAdded(object ss, DuiControlEventArgs ee)
+        [MethodImpl(MethodImplOptions.NoInlining)] private void UserPrintButtons_ControlAdded(object sender, DuiControlEventArgs e)
         {
         }
         [MethodImpl(MethodImplOptions.NoInlining)] private void UserPrintButton_MouseClick(object s, DuiMouseEventArgs e)
         {
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)] private void WxPrintButtons_ControlAdded(object ss, DuiControlEventArgs ee)
+        [MethodImpl(MethodImplOptions.NoInlining)] private void WxPrintButtons_ControlAdded(object sender, DuiControlEventArgs e)
         {
         }
         [MethodImpl(MethodImplOptions.NoInlining)] private void WxPrintButton_MouseClick(object s, DuiMouseEventArgs e)
         {
         }
-        [MethodImpl(MethodImplOptions.NoInlining)] private void Row_MouseClick(object ss, System.Windows.Forms.MouseEventArgs ee)
+        [MethodImpl(MethodImplOptions.NoInlining)] private void Row_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
         }
-        [MethodImpl(MethodImplOptions.NoInlining)] private void PaperTypeComboBox_SelectedIndexChanged(object ss, EventArgs ee)
+        [MethodImpl(MethodImplOptions.NoInlining)] private void PaperTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
     }
