@@ -104,7 +104,7 @@ namespace TalmeLor
         /// The overloads build a row from a UserPrintDto, from plain file details, or from a
         /// StartWXPrintMessage with paper name, status text and hScale.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)] public FileGridRow(int index, Image icon, UserPrintDto print, UserPrintService _userPrintService)
+        [MethodImpl(MethodImplOptions.NoInlining)] public FileGridRow(int index, Image icon, UserPrintDto print, UserPrintService userPrintService)
         {
         }
         [MethodImpl(MethodImplOptions.NoInlining)] public FileGridRow(int index, UserPrintDto print)
