@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using ICCEmbedded.SharpZipLib.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 
 
 namespace PelmeVex
