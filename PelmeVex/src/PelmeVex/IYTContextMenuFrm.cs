@@ -433,9 +433,9 @@ namespace PelmeVex
                 {
                     url = "http://" + url;
                 }
-                if (!url.EndsWith(PelmeVex.Log.LogHelper.RequestLogName))
+                if (!url.EndsWith(PelmeVex.Log.LogHelper.UpdateInfoFileName))
                 {
-                    url += "/" + PelmeVex.Log.LogHelper.RequestLogName;
+                    url += "/" + PelmeVex.Log.LogHelper.UpdateInfoFileName;
                 }
                 // The "server_" prefix plus the full URL gives each channel a distinct name.
                 updater.Channels.Add(new XmlUpdateInfoChannelProvider("server_" + url, url));

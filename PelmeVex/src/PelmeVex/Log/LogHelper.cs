@@ -10,7 +10,7 @@ namespace PelmeVex.Log
         /// <summary>
         /// 升级地址下的升级信息文件名
         /// </summary>
-        public const string RequestLogName = "update.xml";
+        public const string UpdateInfoFileName = "update.xml";
 
         public class ClientLog
         {
