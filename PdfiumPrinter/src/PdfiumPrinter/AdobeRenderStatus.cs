@@ -15,7 +15,6 @@ namespace PdfiumPrinter
         /// 执行打印的状态
         /// </summary>
         /// <value>The status.</value>
-        /// <status>4</status>
         /// <category>打印</category>
         public int Status
         {

@@ -20,7 +20,6 @@ namespace PdfiumPrinter
         /// </summary>
         /// <value>The dic path.</value>
         /// <category>打印</category>
-        /// <status>8</status>
         public static string DicPath
         {
             get { return strDicPath; }
@@ -48,7 +47,6 @@ namespace PdfiumPrinter
         /// </summary>
         /// <param name="strList">The string list.</param>
         /// <category>打印</category>
-        /// <status>4</status>
         [MethodImpl(MethodImplOptions.Synchronized)] // one writer at a time in this process
         public static void Info(params object[] strList)
         {
@@ -98,7 +96,6 @@ namespace PdfiumPrinter
         /// </summary>
         /// <param name="strList">The string list.</param>
         /// <category>打印</category>
-        /// <status>4</status>
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Error(params object[] strList)
         {
@@ -140,7 +137,6 @@ namespace PdfiumPrinter
         /// <param name="logType">Type of the log.</param>
         /// <returns>System.String.</returns>
         /// <category>打印</category>
-        /// <status>4</status>
         public static string ReadLog(string logType)
         {
             string result = string.Empty;
@@ -169,7 +165,6 @@ namespace PdfiumPrinter
         /// </summary> 
         /// <returns>System.String.</returns>
         /// <category>打印</category>
-        /// <status>0</status>
         public static string LogFileName()
         {
             // Gives the same name that Info uses for today's file.
@@ -181,7 +176,6 @@ namespace PdfiumPrinter
         /// </summary>
         /// <param name="strList">The string list.</param>
         /// <category>打印</category>
-        /// <status>0</status>
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Alert(params object[] strList)
         {

@@ -6,12 +6,10 @@ namespace PdfiumPrinter
     /// <summary>
     /// Class ShellHelper.
     /// </summary>
-    /// <status>4</status>
     public static class ShellHelper
     {
         /// <summary>
         /// Command the specified command.
-        /// <status>8</status>
         /// </summary>
         /// <param name="cmd">The command.</param>
         /// <param name="milliseconds">The milliseconds.</param>
