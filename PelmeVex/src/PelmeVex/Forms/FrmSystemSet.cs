@@ -548,7 +548,6 @@ namespace PelmeVex.Forms
                 return;
             }
 
-            // This local paperKind holds the single selected kind.
             string paperKind = this.listPaperKind.Items[this.listPaperKind.SelectedIndex].ToString();
 
             PrinterColorModel printer = GlobalInfo.GlobalInfos.NowPrinterModel;
